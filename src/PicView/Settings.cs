@@ -21,6 +21,21 @@ namespace PicView
 			Internal = 1
 		};
 
+		// Values of View.FullScreenInfo.Position
+		public static class FullScreenInfoPos
+		{
+			public const Int32 Top = 0;
+			public const Int32 Bottom = 1;
+		}
+
+		// Values of View.FullScreenInfo.TextAlign
+		public static class TextAlign
+		{
+			public const Int32 Center = 0;
+			public const Int32 Left = 1;
+			public const Int32 Right = 2;
+		}
+
 		public static class Config
 		{
 			public static string AppExeFile;

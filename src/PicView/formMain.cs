@@ -13,9 +13,7 @@ using System.Web;
 
 // Aliase
 using Settings = PicView.Settings;
-using Lang = PicView.Lang;
-using Consts = PicView.Constants;
-using Fnc = PicView.Functions;
+using Fnc = PicView.Fnc;
 
 namespace PicView
 {
@@ -1435,7 +1433,7 @@ namespace PicView
 					// AllowedExtensions is searched for "|ext|". For example, ".JPG" becomes
 					// "|jpg|". The list must therefore begin and end with "|" for its first and
 					// last entries to match. A file without an extension is looked up as "||".
-					if ( Functions.IndexOfString( Settings.View.AllowedExtensions, "|" + Fnc.StrMid( oFile.Extension, 1 ).ToLower() + "|" ) == -1 )
+					if ( Fnc.IndexOfString( Settings.View.AllowedExtensions, "|" + Fnc.StrMid( oFile.Extension, 1 ).ToLower() + "|" ) == -1 )
 						continue;
 					ListViewItem oItem = new ListViewItem( oFile.Name );
 					if ( Settings.View.ShowListViewIcons == Settings.ShowIconStyle.Internal )

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace PicView
+{
+	static class Program
+	{
+		[STAThread]
+		static void Main(string[] args)
+		{
+			HlpMain.CmdLineArgs = args;
+			Application.Run(new formMain());
+		}
+	}
+}
