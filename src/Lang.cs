@@ -46,9 +46,9 @@ class Lang
                 // Get language name from the language file name
                 sName = sLanguageFile.Substring(0, sLanguageFile.Length - 4);
                 // After the 4-character ".lng" extension is cut off, this keeps the text after the
-                // last backslash. With no backslash, LastIndexOf gives -1 and the whole name
+                // last separator. With no separator, LastIndexOf gives -1 and the whole name
                 // stays. "C:\Lang\English.lng" becomes "English".
-                sName = sName.Substring(sName.LastIndexOf('\\') + 1);
+                sName = sName.Substring(sName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // Add item
                 tsiItem = mnuItem.DropDownItems.Add(sName, null, onClick);
                 ((ToolStripMenuItem)tsiItem).Checked = (sName == CurrentLanguage);
@@ -82,7 +82,7 @@ class Lang
             {
                 // Get language name from the language file name
                 sName = sLanguageFile.Substring(0, sLanguageFile.Length - 4);
-                sName = sName.Substring(sName.LastIndexOf('\\') + 1);
+                sName = sName.Substring(sName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // Add item
                 cmbComboBox.Items.Add(sName);
             }

@@ -182,9 +182,9 @@ iResult = GetShortPathName(sFileName, sbFile, sbFile.Capacity);
 			if (string.IsNullOrEmpty(sFile))
 				return "";
 
-		// Only backslashes count as separators; a path using '/' yields "" here. For "C:\a\b.jpg"
-		// the directory is "C:\a", with no trailing slash.
-		int index = sFile.LastIndexOf('\\');
+		// Only the platform's separator counts. For "C:\a\b.jpg" the directory is "C:\a", with no
+		// trailing slash; for "/a.jpg" it is "".
+		int index = sFile.LastIndexOf(Path.DirectorySeparatorChar);
 		if (index < 0)
 			return "";
 		return StrLeft(sFile, index);
@@ -195,21 +195,32 @@ iResult = GetShortPathName(sFileName, sbFile, sbFile.Capacity);
 			if (string.IsNullOrEmpty(sFile))
 				return "";
 
-			int index = sFile.LastIndexOf('\\');
+			int index = sFile.LastIndexOf(Path.DirectorySeparatorChar);
 			if (index < 0)
 				return "";
-			// For "C:\a\b.jpg" the index of the last backslash is 4 and the name is "b.jpg"; a
-			// bare name with no backslash gives "".
+			// For "C:\a\b.jpg" the index of the last separator is 4 and the name is "b.jpg"; a
+			// bare name with no separator gives "".
 			return StrMid(sFile, index + 1);
 		}
 
 public static string AddPathSlash(string sPath)
 		{
-			// A null path gives "" from StrRight, so a single backslash is returned.
-			if (StrRight(sPath, 1) != @"\")
-				return sPath + @"\";
+			// A null path gives "" from StrRight, so a single separator is returned.
+			if (StrRight(sPath, 1) != Path.DirectorySeparatorChar.ToString())
+				return sPath + Path.DirectorySeparatorChar;
 			else
 				return sPath;
+		}
+
+		/// <summary>
+		/// The name of a path's root node: its drive ("C:") on Windows, "/" where the file system
+		/// has a single root.
+		/// </summary>
+		public static string GetDriveName(string sPath)
+		{
+			if (Path.DirectorySeparatorChar == '/')
+				return "/";
+			return StrLeft(sPath, 1) + ":";
 		}
 
 		public static void RotateFlipPicture(PictureBox pbPicture, RotateFlipType rft)
@@ -281,8 +292,8 @@ public static string AddPathSlash(string sPath)
 			foreach (string s in args)
 			{
 				// Empty arguments and switches starting with '/' or '-' are skipped; order of the
-				// rest is kept.
-				if (s.Length >= 1 && s[0] != '/' && s[0] != '-')
+				// rest is kept. Where '/' is the path separator it starts a path, not a switch.
+				if (s.Length >= 1 && (s[0] != '/' || s[0] == Path.DirectorySeparatorChar) && s[0] != '-')
 				{
 					Array.Resize(ref sArgs, sArgs.Length + 1);
 					sArgs[sArgs.Length - 1] = s;

@@ -24,14 +24,14 @@ namespace PicView
 
 			// An executable of the same name in the current directory takes precedence over the
 			// assembly's own folder.
-			if (File.Exists(Directory.GetCurrentDirectory() + "\\" + Fnc.GetFileName(Settings.Config.AppExeFile)))
+			if (File.Exists(Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + Fnc.GetFileName(Settings.Config.AppExeFile)))
 			{
 				// program is run from desktop (during development)
-				Settings.Config.AppPath = Directory.GetCurrentDirectory() + "\\";
+				Settings.Config.AppPath = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar;
 			}
 			else
 			{
-				Settings.Config.AppPath = oAppEntry.DirectoryName + "\\";
+				Settings.Config.AppPath = Fnc.AddPathSlash(oAppEntry.DirectoryName);
 			}
 
 			// User data is stored beside the program, so Settings.xml is read from AppPath.
@@ -51,7 +51,7 @@ namespace PicView
 				// placeholders and environment variables are expanded.
 				sa[0] = Environment.ExpandEnvironmentVariables(sa[0]);
 				sa[0] = Regex.Replace(sa[0], "%APPPATH%", Settings.Config.AppPath, RegexOptions.IgnoreCase);
-				sa[0] = Regex.Replace(sa[0], "%APPDRIVE%", Fnc.StrLeft(Settings.Config.AppPath, 1) + ":", RegexOptions.IgnoreCase);
+				sa[0] = Regex.Replace(sa[0], "%APPDRIVE%", Fnc.GetDriveName(Settings.Config.AppPath).TrimEnd(Path.DirectorySeparatorChar), RegexOptions.IgnoreCase);
 				
 				// A trailing quote is removed; for example, an argument of C:\" arrives as C:"
 				// from the command line and becomes C:.
@@ -71,13 +71,13 @@ namespace PicView
 			// the drive's current directory.
 			if (Settings.Config.CmdLineParams.DirectoryName.EndsWith(":"))
 			{
-				Settings.Config.CmdLineParams.DirectoryName += "\\";
+				Settings.Config.CmdLineParams.DirectoryName += Path.DirectorySeparatorChar;
 			}
 
 			// Lade die Programmeinstellungen
 			Settings.Load(Settings.Config.UserDataPath + "Settings.xml");
 
-			Lang.LanguagePath = Settings.Config.AppPath + "Languages\\";
+			Lang.LanguagePath = Settings.Config.AppPath + "Languages" + Path.DirectorySeparatorChar;
 			Lang.LoadLanguage(Settings.General.Language);
 
 			s = Lang.GetStr("Language.ExifINI", "");
@@ -189,10 +189,10 @@ namespace PicView
 			// must be one path segment.
 			for (TreeNode oNode = tnNode.Parent; oNode != null; oNode = oNode.Parent)
 			{
-				s = oNode.Text + "\\" + s;
+				s = Fnc.AddPathSlash(oNode.Text) + s;
 			}
 
-			if (s.EndsWith(":")) s += "\\";
+			if (s.EndsWith(":")) s += Path.DirectorySeparatorChar;
 
 			return s;
 		}

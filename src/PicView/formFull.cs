@@ -488,7 +488,7 @@ namespace PicView {
 				if (sFileName == "") {
 					// Dateinamen ermitteln
 					if (lvFiles.SelectedItems.Count != 1) return;
-					sFileName = pubCurrentDir + "\\" + lvFiles.SelectedItems[0].Text;
+					sFileName = Fnc.AddPathSlash(pubCurrentDir) + lvFiles.SelectedItems[0].Text;
 				}
 
 				// Picture freigeben

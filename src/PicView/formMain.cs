@@ -521,8 +521,8 @@ namespace PicView
 
 		private void mnuFileAppView_Click( object sender, EventArgs e )
 		{
-			string sFileName = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + HlpMain.GetFirstSelFileByListView( lvFiles );
-			// With no file selected the path ends in "\", which is not a file, so this check also
+			string sFileName = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + HlpMain.GetFirstSelFileByListView( lvFiles );
+			// With no file selected the path ends in a separator, which is not a file, so this check also
 			// covers an empty selection.
 			if ( !File.Exists( sFileName ) )
 				return;
@@ -532,7 +532,7 @@ namespace PicView
 
 		private void mnuFileAppEdit_Click( object sender, EventArgs e )
 		{
-			string sFileName = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + HlpMain.GetFirstSelFileByListView( lvFiles );
+			string sFileName = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + HlpMain.GetFirstSelFileByListView( lvFiles );
 			if ( !File.Exists( sFileName ) )
 				return;
 			if ( !HlpMain.ExecuteExternalApp( sFileName, Settings.General.AppEditor, ProcessWindowStyle.Maximized ) )
@@ -541,7 +541,7 @@ namespace PicView
 
 		private void mnuFileOpenWith_Click( object sender, EventArgs e )
 		{
-			string sFileName = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + HlpMain.GetFirstSelFileByListView( lvFiles );
+			string sFileName = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + HlpMain.GetFirstSelFileByListView( lvFiles );
 			if ( !File.Exists( sFileName ) )
 				return;
 			// rundll32 with shell32's OpenAs_RunDLL shows the system's "Open with" chooser for the
@@ -639,7 +639,7 @@ namespace PicView
 		{
 			if ( picImage.Image == null )
 				return;
-			string sFileName = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + HlpMain.GetFirstSelFileByListView( lvFiles );
+			string sFileName = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + HlpMain.GetFirstSelFileByListView( lvFiles );
 			if ( !File.Exists( sFileName ) )
 				return;
 			formProperties oDialog = new formProperties();
@@ -659,7 +659,7 @@ namespace PicView
 			string sOldFileName = HlpMain.GetFirstSelFileByListView( lvFiles );
 			string sOldFileExt = System.IO.Path.GetExtension( sOldFileName );
 			string sOldName = Fnc.StrLeft( sOldFileName, sOldFileName.Length - sOldFileExt.Length );
-			string sOldPath = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\";
+			string sOldPath = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode );
 			if ( !File.Exists( sOldPath + sOldName + sOldFileExt ) )
 				return;
 			formInputDlg oDialog = new formInputDlg();
@@ -728,7 +728,7 @@ namespace PicView
 		private void mnuEditCopyTo_Click( object sender, EventArgs e )
 		{
 			string sFileName = HlpMain.GetFirstSelFileByListView( lvFiles );
-			string sSourcePath = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + sFileName;
+			string sSourcePath = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + sFileName;
 			if ( !File.Exists( sSourcePath ) )
 				return;
 			dlgFolderBrowser.Description = Lang.GetStr( "Main.DlgCopyToTitle", "Datei kopieren" ) + "\r\n\r\n" + Lang.GetStr( "Main.DlgFileTargetText", "Wählen Sie bitte den Zielordner für die Bilddatei aus." );
@@ -759,7 +759,7 @@ namespace PicView
 		private void mnuEditMoveTo_Click( object sender, EventArgs e )
 		{
 			string sFileName = HlpMain.GetFirstSelFileByListView( lvFiles );
-			string sSourcePath = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + sFileName;
+			string sSourcePath = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + sFileName;
 			if ( !File.Exists( sSourcePath ) )
 				return;
 			dlgFolderBrowser.Description = Lang.GetStr( "Main.DlgMoveToTitle", "Datei verschieben" ) + "\r\n\r\n" + Lang.GetStr( "Main.DlgFileTargetText", "Wählen Sie bitte den Zielordner für die Bilddatei aus." );
@@ -792,7 +792,7 @@ namespace PicView
 		private void mnuEditDelete_Click( object sender, EventArgs e )
 		{
 			string sFileName = HlpMain.GetFirstSelFileByListView( lvFiles );
-			string sSourcePath = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + sFileName;
+			string sSourcePath = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + sFileName;
 			if ( !File.Exists( sSourcePath ) )
 				return;
 			if ( Settings.General.WarnOnDelete )
@@ -934,7 +934,7 @@ namespace PicView
 			if ( picImage.Image == null )
 				return;
 			string sFileName = HlpMain.GetFirstSelFileByListView( lvFiles );
-			string sSourcePath = HlpMain.GetDirByTreeNode( tvDirs.SelectedNode ) + "\\" + sFileName;
+			string sSourcePath = HlpMain.GetPathByTreeNode( tvDirs.SelectedNode ) + sFileName;
 			if ( !System.IO.File.Exists( sSourcePath ) )
 				return;
 			MAPI oMail = new MAPI();
@@ -958,7 +958,7 @@ namespace PicView
 			{
 				// The same BMP file is overwritten on every call and then passed to SetWallpaper.
 				// The saved image is the displayed one.
-				sTempName = Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ) + "\\Microsoft\\Wallpaper1.bmp";
+				sTempName = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ), "Microsoft", "Wallpaper1.bmp" );
 				picImage.Image.Save( sTempName, ImageFormat.Bmp );
 			}
 			catch
@@ -977,7 +977,7 @@ namespace PicView
 			string sTempName = "";
 			try
 			{
-				sTempName = Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ) + "\\Microsoft\\Wallpaper1.bmp";
+				sTempName = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ), "Microsoft", "Wallpaper1.bmp" );
 				picImage.Image.Save( sTempName, ImageFormat.Bmp );
 			}
 			catch
@@ -996,7 +996,7 @@ namespace PicView
 			string sTempName = "";
 			try
 			{
-				sTempName = Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ) + "\\Microsoft\\Wallpaper1.bmp";
+				sTempName = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData ), "Microsoft", "Wallpaper1.bmp" );
 				picImage.Image.Save( sTempName, ImageFormat.Bmp );
 			}
 			catch
@@ -1201,7 +1201,7 @@ namespace PicView
 				// Drives that are not ready, such as empty removable drives, are left out.
 				// VolumeLabel cannot be read from them.
 				if ( oDrives[ i ].IsReady )
-					cmbDrives.Items.Add( Fnc.StrLeft( oDrives[ i ].Name, 1 ) + ": (" + oDrives[ i ].VolumeLabel + ")" );
+					cmbDrives.Items.Add( Fnc.GetDriveName( oDrives[ i ].Name ) + " (" + oDrives[ i ].VolumeLabel + ")" );
 			}
 			cmbDrives.EndUpdate();
 			if ( sSelectDriveLetter != null )
@@ -1213,7 +1213,7 @@ namespace PicView
 			tvDirs.Nodes.Clear();
 			if ( sDrive.Length < 1 )
 				return;
-			TreeNode oNode = new TreeNode( sDrive[ 0 ] + ":" );
+			TreeNode oNode = new TreeNode( Fnc.GetDriveName( sDrive ) );
 			if ( Settings.View.ShowTreeViewIcons == Settings.ShowIconStyle.Internal )
 			{
 				oNode.ImageIndex = 0;
@@ -1349,7 +1349,7 @@ namespace PicView
 
 			SetDriveListItem( sPath );
 
-			Int32 nIndex = tvDirs.Nodes.IndexOfKey( sPath[ 0 ] + ":" );
+			Int32 nIndex = tvDirs.Nodes.IndexOfKey( Fnc.GetDriveName( sPath ) );
 			if ( nIndex == -1 )
 			{
 				CreateDirTree( Fnc.StrLeft( sPath, 1 ) );
@@ -1357,14 +1357,15 @@ namespace PicView
 			}
 			TreeNode oTnDir;
 			// "C:\Users\Pics" splits into "C:", "Users" and "Pics". The first token is the drive
-			// root node, so the walk starts at index 1. Each level is filled before its child is
+			// root node, so the walk starts at index 1; "/home/Pics" splits into "home" and "Pics"
+			// below the root "/", so it starts at 0. Each level is filled before its child is
 			// looked up.
 			string[] tokenarray = sPath.Split( 
-				@"\".ToCharArray( ), StringSplitOptions.RemoveEmptyEntries );
+				Path.DirectorySeparatorChar.ToString().ToCharArray( ), StringSplitOptions.RemoveEmptyEntries );
 			oTnDir = tvDirs.Nodes[ nIndex ];
 			FillDirTree( oTnDir );
 			oTnDir.Expand();
-			for ( j = 1; j < tokenarray.Length; j++ )
+			for ( j = ( sPath[ 0 ] == Path.DirectorySeparatorChar ) ? 0 : 1; j < tokenarray.Length; j++ )
 			{
 				i = oTnDir.Nodes.IndexOfKey( tokenarray[ j ] );
 				// A missing path component stops the walk and returns false. The expand guard is
@@ -1797,7 +1798,7 @@ namespace PicView
 				return;
 			// Choosing a drive opens its root folder, for example "D:\".
 			string sDrive = Fnc.StrLeft( cmbDrives.SelectedItem.ToString(), 1 );
-			SetDirTreePath( sDrive + ":\\" );
+			SetDirTreePath( Fnc.AddPathSlash( Fnc.GetDriveName( sDrive ) ) );
 		}
 
 		#endregion
