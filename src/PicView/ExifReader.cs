@@ -377,8 +377,8 @@ namespace PicView
                                         case 3: d.ValueString = Lang.GetStr("Exif.LightSourceTungsten", "Glühbirne"); break;
                                         case 12: d.ValueString = Lang.GetStr("Exif.LightSourceD75", "D75"); break;
                                         case 17: d.ValueString = Lang.GetStr("Exif.LightSourceStandardLightA", "Standard-Licht A"); break;
-                                        case 18: d.ValueString = Lang.GetStr("Exif.LightSourceStandardLightB", "Standard-Licht A"); break;
-                                        case 19: d.ValueString = Lang.GetStr("Exif.LightSourceStandardLightC", "Standard-Licht A"); break;
+                                        case 18: d.ValueString = Lang.GetStr("Exif.LightSourceStandardLightB", "Standard-Licht B"); break;
+                                        case 19: d.ValueString = Lang.GetStr("Exif.LightSourceStandardLightC", "Standard-Licht C"); break;
                                         case 20: d.ValueString = Lang.GetStr("Exif.LightSourceD55", "D55"); break;
                                         case 21: d.ValueString = Lang.GetStr("Exif.LightSourceD65", "D65"); break;
                                         case 255: d.ValueString = Lang.GetStr("Exif.LightSourceOther", "Sonstige"); break;
@@ -409,17 +409,15 @@ namespace PicView
                             break;
 
                         case 4: // uint32 
+                            d.ValueLong = GetExifUInt32(pdItem.Value);
                             switch (d.Id)
                             {
-                                // For width and height ValueLong is never decoded in this path; it
-                                // keeps its initial 0, so the text reads as 0 pixels.
                                 case 0x100: // image width
                                 case 0x101: // image height
                                     d.ValueString = Lang.GetStr("Exif.Pixel", "{0} Punkte", d.ValueLong.ToString("#,##0"));
                                     break;
 
                                 default:
-                                    d.ValueLong = GetExifUInt32(pdItem.Value);
                                     d.ValueString = d.ValueLong.ToString("#,##0");
                                     break;
                             }
@@ -433,13 +431,14 @@ namespace PicView
                                 case 0x829A: // Exposure time
                                     d.ValueString = Lang.GetStr("Exif.SpeedSeconds", "{0} Sek.", d.ValueRational.ToString("/"));
                                     break;
-                                case 0x829D: // F-Number
+                                case 0x829D: // F-Number, stored as the number itself
+                                    d.ValueString = Lang.GetStr("Exif.FNumAperature", "F/{0}", d.ValueRational.ToDouble().ToString("#,##0.##"));
+                                    break;
                                 case 0x9202:
                                 case 0x9205: // Aperture
                                     // The value is treated as an APEX aperture value and converted
                                     // with F = sqrt(2)^value. Example: 5/1 gives 2^(5/2), which is
-                                    // about 5.66, shown as F/5.66. The same formula is also
-                                    // applied to 0x829D.
+                                    // about 5.66, shown as F/5.66.
                                     d.ValueString = Lang.GetStr("Exif.FNumAperature", "F/{0}", Math.Round(Math.Pow(Math.Sqrt(2.0), d.ValueRational.ToDouble()), 2).ToString("#,##0.##"));
                                     break;
                                 case 0x920a:    // Focal length

@@ -234,6 +234,14 @@ public static string AddPathSlash(string sPath)
 			if (pbPicture.Height < pbPicture.Width)
 				pbPicture.Height = pbPicture.Width;
 
+				// Once a picture has been drawn, Mono's libgdiplus ignores its flips and crashes on
+				// rotating it at 24 bpp; an undrawn clone of it turns right.
+				if (Type.GetType("Mono.Runtime") != null && pbPicture.Image is Bitmap)
+				{
+					Bitmap oShown = (Bitmap)pbPicture.Image;
+					pbPicture.Image = oShown.Clone(new Rectangle(0, 0, oShown.Width, oShown.Height), oShown.PixelFormat);
+					oShown.Dispose();
+				}
 				pbPicture.Image.RotateFlip(rft);
 				pbPicture.Width = pbPicture.Image.Width;
 				pbPicture.Height = pbPicture.Image.Height;

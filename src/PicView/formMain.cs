@@ -1211,6 +1211,8 @@ namespace PicView
 		private void CreateDirTree( string sDrive )
 		{
 			tvDirs.Nodes.Clear();
+			// Mono keeps a cleared node selected; SetDirTreePath needs none selected here.
+			tvDirs.SelectedNode = null;
 			if ( sDrive.Length < 1 )
 				return;
 			TreeNode oNode = new TreeNode( Fnc.GetDriveName( sDrive ) );
