@@ -95,6 +95,7 @@ namespace PicView.Tests
 				Ui.Click(f, "mnuViewSizeOriginal");
 				Assert.Equal(PictureBoxSizeMode.AutoSize, pic.SizeMode);
 				Assert.Equal(DockStyle.None, pic.Dock);
+				Assert.True(Ui.ShowsPicture(pic));
 				Ui.Click(f, "tbViewSizeWindow");
 				Assert.Equal(PictureBoxSizeMode.Zoom, pic.SizeMode);
 				Assert.Equal(Settings.ImageSizeMode.Window, Settings.View.ImageSizeMode);
@@ -158,27 +159,29 @@ namespace PicView.Tests
 			Job(f =>
 			{
 				Settings.General.WarnOnDelete = false;
-				HlpMain.SelectListViewItemByText(Ui.Get<ListView>(f, "lvFiles"), "b.png", true);
+				HlpMain.SelectListViewItemByText(Ui.Get<ListView>(f, "lvFiles"), "a.jpg", true);
 				bool bSeen = false;
 				Ui.WithDialogs(() => Ui.Click(f, "mnuViewSizeFullScreen"), d =>
 				{
 					Assert.IsType<formFull>(d);
 					Assert.NotNull(Ui.Get<PictureBox>(d, "picImage").Image);
-					Assert.Equal(Pic("b.png"), Ui.Get<Label>(d, "lblFileName").Text);
+					Assert.Equal(Pic("a.jpg"), Ui.Get<Label>(d, "lblFileName").Text);
 					Ui.Call(d, "formFull_KeyDown", d, new KeyEventArgs(Keys.F3));
 					Assert.Equal(Settings.ImageSizeMode.Original, Settings.View.FullImageSizeMode);
 					Assert.Equal(PictureBoxSizeMode.AutoSize, Ui.Get<PictureBox>(d, "picImage").SizeMode);
+					Ui.Pump();
+					Assert.True(Ui.ShowsPicture(Ui.Get<PictureBox>(d, "picImage")));
 					bool bInfo = Ui.Get<Panel>(d, "pnlInfo").Visible;
 					Ui.Call(d, "formFull_KeyDown", d, new KeyEventArgs(Keys.F10));
 					Assert.NotEqual(bInfo, Ui.Get<Panel>(d, "pnlInfo").Visible);
 					Ui.Call(d, "formFull_KeyDown", d, new KeyEventArgs(Keys.Delete));
-					Assert.False(File.Exists(Pic("b.png")));
+					Assert.False(File.Exists(Pic("a.jpg")));
 					Assert.Equal(2, Ui.Get<ListView>(d, "lvFiles").Items.Count);
 					Ui.Call(d, "formFull_KeyDown", d, new KeyEventArgs(Keys.Escape));
 					bSeen = true;
 				});
 				Assert.True(bSeen);
-				Assert.Equal(new[] { "a.jpg", "c.bmp" }, Ui.Names(Ui.Get<ListView>(f, "lvFiles")));
+				Assert.Equal(new[] { "b.png", "c.bmp" }, Ui.Names(Ui.Get<ListView>(f, "lvFiles")));
 				Assert.NotNull(Ui.Get<PictureBox>(f, "picImage").Image);
 			});
 		}

@@ -225,6 +225,18 @@ namespace PicView.Tests
 			}
 		}
 
+		/// <summary>Whether the screen shows the test pictures' colour at the middle of the control.</summary>
+		public static bool ShowsPicture(Control c)
+		{
+			using (Bitmap b = new Bitmap(1, 1))
+			{
+				using (Graphics g = Graphics.FromImage(b))
+					g.CopyFromScreen(c.PointToScreen(new Point(c.Width / 2, c.Height / 2)), Point.Empty, b.Size);
+				Color oShown = b.GetPixel(0, 0);
+				return Math.Abs(oShown.R - Color.SteelBlue.R) + Math.Abs(oShown.G - Color.SteelBlue.G) + Math.Abs(oShown.B - Color.SteelBlue.B) < 16;
+			}
+		}
+
 		/// <summary>Settings.xml of the program's own folder is removed, so each start begins from the defaults.</summary>
 		public static void ResetSettings()
 		{
