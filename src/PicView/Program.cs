@@ -8,6 +8,7 @@ namespace PicView
 		[STAThread]
 		static void Main(string[] args)
 		{
+			Application.EnableVisualStyles();
 			HlpMain.CmdLineArgs = args;
 			Application.Run(new formMain());
 		}
