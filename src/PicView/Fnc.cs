@@ -250,6 +250,16 @@ public static string AddPathSlash(string sPath)
 			}
 		}
 
+		/// <summary>
+		/// Draws a picture box unbuffered under Mono, whose libgdiplus paints no 24 bpp image into a
+		/// double-buffered box of the image's own size (original size).
+		/// </summary>
+		public static void PaintPictureUnbuffered(PictureBox pbPicture)
+		{
+			if (Type.GetType("Mono.Runtime") != null)
+				typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pbPicture, new object[] { ControlStyles.OptimizedDoubleBuffer, false });
+		}
+
 		public static int IndexOfString(string sText, string sSearch, int iStart)
 		{
 			int i, iPos = 0;

@@ -510,10 +510,7 @@ namespace PicView {
 							// and the Ctrl scroll keys apply. The cursor is shown here for that
 							// reason.
 							picImage.SizeMode = PictureBoxSizeMode.AutoSize;
-							// Mono's libgdiplus paints no 24 bpp image into a double-buffered box of
-							// the image's own size; unbuffered, it paints.
-							if (Type.GetType("Mono.Runtime") != null)
-								typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(picImage, new object[] { ControlStyles.OptimizedDoubleBuffer, false });
+							Fnc.PaintPictureUnbuffered(picImage);
 
 							// Cursor wieder anzeigen
 							if (!bCursorVisible) {

@@ -1565,10 +1565,7 @@ namespace PicView
 							// scrollbars.
 							picImage.Dock = System.Windows.Forms.DockStyle.None;
 							picImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-							// Mono's libgdiplus paints no 24 bpp image into a double-buffered box of
-							// the image's own size; unbuffered, it paints.
-							if ( Type.GetType( "Mono.Runtime" ) != null )
-								typeof( Control ).GetMethod( "SetStyle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance ).Invoke( picImage, new object[] { ControlStyles.OptimizedDoubleBuffer, false } );
+							Fnc.PaintPictureUnbuffered( picImage );
 							break;
 						case Settings.ImageSizeMode.Window:
 							picImage.Dock = System.Windows.Forms.DockStyle.Fill;
