@@ -55,13 +55,9 @@ public XmlAppSettings(string sFileName)
             // No resolver is set, so external entities and DTDs in the file are not fetched.
             privXML.XmlResolver = null;
             privXML.Load(sFileName);
-            // The first child is often the XML declaration, which has no children, so the next
-            // sibling is taken as the root. A file with comments before the root gives a root
-            // without children, and loading reports false.
-            privRootNode = privXML.FirstChild;
-
-            if (!privRootNode.HasChildNodes)
-                privRootNode = privRootNode.NextSibling;
+            // The root is the document element, whatever declaration or comments come before it.
+            // A root without children makes loading report false.
+            privRootNode = privXML.DocumentElement;
 
             if (!privRootNode.HasChildNodes)
                 return false;
@@ -112,9 +108,9 @@ public XmlAppSettings(string sFileName)
 
     public void Clear()
     {
-        // Also drops the root reference's node from the document, so paths set after this are
-        // attached to a detached root.
-        privXML.RemoveAll();
+        // Empties the root and keeps it, so paths set after this are saved; without a root the
+        // whole document is emptied.
+        (privRootNode ?? privXML).RemoveAll();
     }
 
 private XmlNode CreateChildNodeByName(XmlNode Node, string sNodeName)

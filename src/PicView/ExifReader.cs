@@ -391,7 +391,7 @@ namespace PicView
                                     else if (d.ValueLong == 1)
                                         d.ValueString = Lang.GetStr("Exif.FlashFired", "Blitzlicht wurde ausgelöst");
                                     else if (d.ValueLong == 5)
-                                        d.ValueString = Lang.GetStr("Exif.FlashFired", "Blitzlicht wurde nicht erkannt");
+                                        d.ValueString = Lang.GetStr("Exif.FlashNotDetected", "Blitzlicht wurde nicht erkannt");
                                     else
                                         d.ValueString = Lang.GetStr("Exif.FlashUnknown", "Unbekannt");
                                     break;
@@ -532,10 +532,9 @@ namespace PicView
 
                                 case 0x9203: // brightness
                                 case 0x9204: // exposure bias
-                                    // Brightness and bias are shown as sqrt(2)^value rounded to
-                                    // two places. Example: a value of 2 gives 2.00, and a value of
-                                    // 0 gives 1.00.
-                                    d.ValueString = Math.Round(Math.Pow(Math.Sqrt(2.0), d.ValueRational.ToDouble()), 2).ToString("#,##0.00");
+                                    // Brightness and bias are APEX values in EV and shown as they
+                                    // are, rounded to two places. Example: -2/3 gives -0.67.
+                                    d.ValueString = d.ValueRational.ToDouble().ToString("#,##0.00");
                                     break;
 
                                 default:
@@ -618,20 +617,20 @@ namespace PicView
             if (baBytes.Length != 4)
                 return 0;
 
-            // GetExifUInt32 returns 0 unless the half is exactly 4 bytes, so only a single 8-byte
-            // rational decodes; multi-value items such as GpsLatitude yield 0/0 here.
-            return Convert.ToUInt32(baBytes[3] << 24 | baBytes[2] << 16 | baBytes[1] << 8 | baBytes[0]);
+            return (UInt32)(baBytes[3] << 24 | baBytes[2] << 16 | baBytes[1] << 8 | baBytes[0]);
         }
 
         Rational GetExifURational(byte[] baBytes)
         {
-            // The value is split in half: the first half is taken as the numerator and the second
-            // as the denominator, both little-endian. Example: bytes 0A 00 00 00 04 00 00 00 give
-            // 10/4, which the Rational constructor reduces to 5/2.
-            byte []b1 = new byte[baBytes.Length / 2];
-            byte []b2 = new byte[baBytes.Length / 2];
-            Array.Copy(baBytes, 0, b1, 0, baBytes.Length / 2);
-            Array.Copy(baBytes, baBytes.Length / 2, b2, 0, baBytes.Length / 2);
+            // The first 8 bytes are the first value: numerator, then denominator, both
+            // little-endian. Example: bytes 0A 00 00 00 04 00 00 00 give 10/4, which the Rational
+            // constructor reduces to 5/2. Further values, such as the minutes and seconds of
+            // GpsLatitude, are not read.
+            int iHalf = Math.Min(baBytes.Length / 2, 4);
+            byte []b1 = new byte[iHalf];
+            byte []b2 = new byte[iHalf];
+            Array.Copy(baBytes, 0, b1, 0, iHalf);
+            Array.Copy(baBytes, iHalf, b2, 0, iHalf);
             
             UInt32 i1 = GetExifUInt32(b1);
             UInt32 i2 = GetExifUInt32(b2);
@@ -641,10 +640,11 @@ namespace PicView
 
         Rational GetExifRational(byte[] baBytes)
         {
-            byte[] b1 = new byte[baBytes.Length / 2];
-            byte[] b2 = new byte[baBytes.Length / 2];
-            Array.Copy(baBytes, 0, b1, 0, baBytes.Length / 2);
-            Array.Copy(baBytes, baBytes.Length / 2, b2, 0, baBytes.Length / 2);
+            int iHalf = Math.Min(baBytes.Length / 2, 4);
+            byte[] b1 = new byte[iHalf];
+            byte[] b2 = new byte[iHalf];
+            Array.Copy(baBytes, 0, b1, 0, iHalf);
+            Array.Copy(baBytes, iHalf, b2, 0, iHalf);
 
             // The signed twin of GetExifURational; a negative numerator stays negative, so -2/3 is
             // kept as -2/3 rather than wrapping around.
@@ -690,8 +690,8 @@ namespace PicView
         public class Rational
         {
             #region Private Members
-            private int n;
-            private int d;
+            private long n;
+            private long d;
             #endregion // Private Members
 
             #region Constructors
@@ -707,11 +707,8 @@ namespace PicView
 
             public Rational(uint n, uint d)
             {
-                // Convert.ToInt32 throws OverflowException for values above int.MaxValue, so a
-                // numerator or denominator with the top bit set makes ReadProperties throw instead
-                // of returning.
-                this.n = Convert.ToInt32(n);
-                this.d = Convert.ToInt32(d);
+                this.n = n;
+                this.d = d;
 
                 // Stellt sicher, dass der Bruch immer maximal gekuerzt ist.
                 simplify(ref this.n, ref this.d);
@@ -746,12 +743,12 @@ namespace PicView
             #endregion // String / Double-Fragment-Methoden
 
             #region Getter
-            public int GetN()
+            public long GetN()
             {
                 return n;
             }
 
-            public int GetD()
+            public long GetD()
             {
                 return d;
             }
@@ -759,7 +756,7 @@ namespace PicView
 
             #region Funktionen
             // Kuerzt den Bruch
-            private void simplify(ref int a, ref int b)
+            private void simplify(ref long a, ref long b)
             {
                 // Optimierung fuer 0/n und 0/0
                 if (a == 0 || b == 0)
@@ -767,7 +764,7 @@ namespace PicView
                     return;
                 }
                 // Teiler des Zaehlers und des Nenners
-                int teiler = euclid(a, b);
+                long teiler = euclid(a, b);
 
                 // Bruch kuerzen
                 a = a / teiler;
@@ -775,7 +772,7 @@ namespace PicView
             }
 
             // Sucht den groessten gemeinsamen Teiler
-            private int euclid(int a, int b)
+            private long euclid(long a, long b)
             {
                 if (b == 0)
                 {

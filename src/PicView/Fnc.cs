@@ -411,10 +411,10 @@ public static string AddPathSlash(string sPath)
 
 		public static string ChangeExtension(string sFileName, string sNewExt)
 		{
-			// The last '.' may sit in a directory name when the file has none, so "C:\a.b\c"
-			// becomes "C:\a" plus sNewExt. sNewExt must carry its own dot.
+			// A '.' in a directory name is no extension, so "C:\a.b\c" comes back unchanged like
+			// any name without one. sNewExt must carry its own dot.
 			int i = sFileName.LastIndexOf('.');
-			if (i < 0)
+			if (i < 0 || i < sFileName.LastIndexOf(Path.DirectorySeparatorChar))
 				return sFileName;
 
 			return sFileName.Remove(i) + sNewExt;

@@ -16,7 +16,7 @@ namespace PicView
         /// are bound.
         /// </summary>
         [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string lpAppName,
+        private static extern int WritePrivateProfileString(string lpAppName,
             string lpKeyName, string lpString, string lpFileName);
         [DllImport("kernel32")]
         private static extern uint GetPrivateProfileString(string lpAppName,

@@ -202,11 +202,7 @@ namespace PicView {
 			}
 
 			// Höhe des Info-Panel festlegen
-			if (pnlInfo.Dock == DockStyle.Top) {
-				// Only the top-docked panel is resized to the label height plus a small margin. A
-				// bottom-docked panel keeps its designer height.
-				pnlInfo.Height = lblFileName.Height + 3;
-			}
+			pnlInfo.Height = lblFileName.Height + 3;
 
 			// Dateiliste neu einlesen
 			RefreshFileList(pubCurrentFile);

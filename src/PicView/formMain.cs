@@ -1427,6 +1427,7 @@ namespace PicView
 				}
 				catch
 				{
+					Cursor = Cursors.Default;
 					return;
 				}
 				foreach ( FileInfo oFile in allfiles )

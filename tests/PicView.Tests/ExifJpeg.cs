@@ -5,8 +5,9 @@ using System.IO;
 namespace PicView.Tests
 {
 	/// <summary>
-	/// A 64x48 JPEG with an EXIF block: Make "TestCam" in IFD0, exposure time 1/125 and F-number
-	/// 28/10 in the EXIF IFD.
+	/// A 64x48 JPEG with an EXIF block: in IFD0 NewSubfileType 0x80000000, ImageWidth 64 as a
+	/// long and Make "TestCam"; in the EXIF IFD exposure time 1/125, F-number 28/10, exposure
+	/// bias -2/3 and subject distance 0xFFFFFFFF/1; in the GPS IFD the latitude 48/1 8/1 3012/100.
 	/// </summary>
 	static class ExifJpeg
 	{
@@ -21,18 +22,30 @@ namespace PicView.Tests
 			BinaryWriter w = new BinaryWriter(oTiff);
 			w.Write(new byte[] { 0x49, 0x49, 0x2A, 0x00 });
 			w.Write(8);
-			// IFD0 at 8 (2 entries), EXIF IFD at 38 (2 entries), values from 68 on
-			w.Write((short)2);
-			Entry(w, 0x010F, 2, 8, 68);
-			Entry(w, 0x8769, 4, 1, 38);
+			// IFD0 at 8 (5 entries), EXIF IFD at 74 (4 entries), GPS IFD at 128 (1 entry), values
+			// from 146 on
+			w.Write((short)5);
+			Entry(w, 0x00FE, 4, 1, unchecked((int)0x80000000));
+			Entry(w, 0x0100, 4, 1, 64);
+			Entry(w, 0x010F, 2, 8, 146);
+			Entry(w, 0x8769, 4, 1, 74);
+			Entry(w, 0x8825, 4, 1, 128);
 			w.Write(0);
-			w.Write((short)2);
-			Entry(w, 0x829A, 5, 1, 76);
-			Entry(w, 0x829D, 5, 1, 84);
+			w.Write((short)4);
+			Entry(w, 0x829A, 5, 1, 154);
+			Entry(w, 0x829D, 5, 1, 162);
+			Entry(w, 0x9204, 10, 1, 170);
+			Entry(w, 0x9206, 5, 1, 178);
+			w.Write(0);
+			w.Write((short)1);
+			Entry(w, 0x0002, 5, 3, 186);
 			w.Write(0);
 			w.Write(System.Text.Encoding.ASCII.GetBytes("TestCam\0"));
 			w.Write(1); w.Write(125);
 			w.Write(28); w.Write(10);
+			w.Write(-2); w.Write(3);
+			w.Write(-1); w.Write(1);
+			w.Write(48); w.Write(1); w.Write(8); w.Write(1); w.Write(3012); w.Write(100);
 			w.Flush();
 
 			MemoryStream oOut = new MemoryStream();

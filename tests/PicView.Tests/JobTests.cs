@@ -316,6 +316,11 @@ namespace PicView.Tests
 					Assert.Equal("TestCam", Row(lvExif, "Hersteller").SubItems[1].Text);
 					Assert.Equal("F/2.8", Row(lvExif, "Blende").SubItems[1].Text);
 					Assert.Equal("1/125 Sek.", Row(lvExif, "Belichtungszeit").SubItems[1].Text);
+					Assert.Equal("-0.67", Row(lvExif, "Belichtungskorrektur").SubItems[1].Text);
+					Assert.Equal("64 Punkte", Row(lvExif, "Bildbreite").SubItems[1].Text);
+					Assert.Equal("48", Row(lvExif, "Breitengrad").SubItems[1].Text);
+					Assert.Equal("2,147,483,648", Row(lvExif, "NewSubfileType").SubItems[1].Text);
+					Assert.Equal("4,294,967,295", Row(lvExif, "ExifSubjectDist").SubItems[1].Text);
 					Assert.Equal("Nicht erkannte Felder", Row(lvExif, "ExifFPXVer").Group.Header);
 					Ui.Call(d, "formProperties_KeyDown", d, new KeyEventArgs(Keys.Escape));
 				});
