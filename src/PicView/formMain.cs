@@ -1427,7 +1427,6 @@ namespace PicView
 				}
 				catch
 				{
-					Cursor = Cursors.Default;
 					return;
 				}
 				foreach ( FileInfo oFile in allfiles )
@@ -1529,8 +1528,8 @@ namespace PicView
 					ClearPicture();
 					UpdateControlActivation();
 				}
+				Cursor = Cursors.Default;
 			}
-			Cursor = Cursors.Default;
 		}
 
 		private void ShowPicture( string sFileName )
