@@ -7,7 +7,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
-using t = IWshRuntimeLibrary;
 using Microsoft.Win32;
 using System.Web;
 
@@ -157,10 +156,9 @@ namespace PicView
 
 		protected override void WndProc(ref Message m)
 		{
-			// 0x0233 is WM_DROPFILES. The shell sends it only because DragAcceptFiles was called
-			// at the end of Load. The message is handled here rather than through the DragDrop
-			// events.
-			if (m.Msg == 0x0233) // WM_DROPFILES
+			// The shell sends WM_DROPFILES only because DragAcceptFiles was called at the end of
+			// Load. The message is handled here rather than through the DragDrop events.
+			if (m.Msg == Fnc.WM_DROPFILES)
 			{
 				Cursor = Cursors.WaitCursor;
 				Fnc.BringWindowToTop(this.Handle);
@@ -1686,13 +1684,11 @@ namespace PicView
 		private void UpdateViewSettings()
 		{
 			pnlImgArea.BackColor = Settings.View.BackColor;
-			Settings.ShowIconStyle ShowTreeViewIcons = Settings.View.ShowTreeViewIcons;
-			if ( ShowTreeViewIcons == Settings.ShowIconStyle.Internal )
+			if ( Settings.View.ShowTreeViewIcons == Settings.ShowIconStyle.Internal )
 				tvDirs.ImageList = ilMain;
 			else
 				tvDirs.ImageList = null;
-			Settings.ShowIconStyle ShowListViewIcons = Settings.View.ShowListViewIcons;
-			if ( ShowListViewIcons == Settings.ShowIconStyle.Internal )
+			if ( Settings.View.ShowListViewIcons == Settings.ShowIconStyle.Internal )
 				lvFiles.StateImageList = ilMain;
 			else
 				lvFiles.StateImageList = null;
