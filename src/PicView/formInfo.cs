@@ -94,18 +94,18 @@ namespace PicView
 
 		private void UpdateLanguage()
 		{
-			Int32 sz;
+			Int32 nFontSize;
 
 			try
 			{
-				sz = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
+				nFontSize = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
 			}
 			catch
 			{
-				sz = 8;
+				nFontSize = 8;
 			}
 
-			this.Font = new System.Drawing.Font(Lang.GetStr("General.Font.Name", "Tahoma"), sz);
+			this.Font = new System.Drawing.Font(Lang.GetStr("General.Font.Name", "Tahoma"), nFontSize);
 
 			this.Text = Lang.GetStr("Info.Form.Title", "Über {0}", Application.ProductName);
 			btnClose.Text = Lang.GetStr("General.Button.Close", "Schließen");

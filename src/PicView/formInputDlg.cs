@@ -114,19 +114,19 @@ namespace PicView
 
 		private void UpdateLanguage()
 		{
-			Int32 sz;
+			Int32 nFontSize;
 
 			try 
 			{
 				// A missing or non-numeric font size in the language file falls back to 8 points.
-				sz = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
+				nFontSize = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
 			} 
 			catch 
 			{
-				sz = 8;
+				nFontSize = 8;
 			}
 
-			this.Font = new System.Drawing.Font(Lang.GetStr("General.Font.Name", "Tahoma"), sz);
+			this.Font = new System.Drawing.Font(Lang.GetStr("General.Font.Name", "Tahoma"), nFontSize);
 
 			// Buttons
 

@@ -100,24 +100,24 @@ namespace PicView
         private void UpdateLanguage()
         {
 
-            int F;
+            int nFontSize;
 
             // A missing or non-numeric font size falls back to 8 instead of failing the Load.
             try
             {
 
-                F = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
+                nFontSize = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
 
             }
 
             catch
             {
 
-                F = 8;
+                nFontSize = 8;
 
             }
 
-            Font = new Font(Lang.GetStr("General.Font.Name", "Tahoma"), F);
+            Font = new Font(Lang.GetStr("General.Font.Name", "Tahoma"), nFontSize);
             Text = Lang.GetStr("FileProp.Form.Title", "Bildeigenschaften");
 
             tabGeneral.Text = Lang.GetStr("FileProp.tabGeneral", "Allgemein");

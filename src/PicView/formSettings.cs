@@ -20,14 +20,14 @@ namespace PicView
         private void UpdateLanguage()
         // Sprache aktualisieren
         {
-            int fnt;
+            int nFontSize;
             try
             {
                 // If the language entry is not a whole number, the size falls back to 8.
-                fnt = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
+                nFontSize = Convert.ToInt32(Lang.GetStr("General.Font.Size", "8"));
             }
-            catch { fnt = 8; }
-            this.Font = new Font(Lang.GetStr("General.Font.Name", "Tahoma"), fnt);
+            catch { nFontSize = 8; }
+            this.Font = new Font(Lang.GetStr("General.Font.Name", "Tahoma"), nFontSize);
             // Sprachausgabe
             this.Text = Lang.GetStr("Settings.Form.Title", "Einstellungen");
             // Tabseiten
