@@ -300,15 +300,15 @@ namespace PicView
 
             // Print size in inches is pixels divided by dpi, e.g. 3000 px at 300 dpi gives 10.0
             // in, times 2.54 gives 25.4 cm.
-            double szSize_iX = this.pubPictureBox.Image.Width / this.pubPictureBox.Image.HorizontalResolution;
-            double szSize_iY = this.pubPictureBox.Image.Height / this.pubPictureBox.Image.VerticalResolution;
-            double szSize_icX = szSize_iX * 2.54;
-            double szSize_icY = szSize_iY * 2.54;
+            double dblSizeInchX = this.pubPictureBox.Image.Width / this.pubPictureBox.Image.HorizontalResolution;
+            double dblSizeInchY = this.pubPictureBox.Image.Height / this.pubPictureBox.Image.VerticalResolution;
+            double dblSizeCmX = dblSizeInchX * 2.54;
+            double dblSizeCmY = dblSizeInchY * 2.54;
 
             txtResolution.Text = Lang.GetStr("FileProp.txtResolution", "{0} x {1} dpi", this.pubPictureBox.Image.HorizontalResolution + "\0" + this.pubPictureBox.Image.VerticalResolution);
             // Placeholders {0},{1} are inches and {2},{3} are centimetres; the trailing "\0" adds
             // an empty fifth field.
-            txtSizeInchCm.Text = Lang.GetStr("FileProp.txtSizeInchCm", "{2} x {3} cm ({0} x {1} Zoll)", (szSize_iX).ToString("#,##0.0") + "\0" + (szSize_iY).ToString("#,##0.0") + "\0" + (szSize_icX).ToString("#,##0.0") + "\0" + (szSize_icY).ToString("#,##0.0") + "\0");
+            txtSizeInchCm.Text = Lang.GetStr("FileProp.txtSizeInchCm", "{2} x {3} cm ({0} x {1} Zoll)", (dblSizeInchX).ToString("#,##0.0") + "\0" + (dblSizeInchY).ToString("#,##0.0") + "\0" + (dblSizeCmX).ToString("#,##0.0") + "\0" + (dblSizeCmY).ToString("#,##0.0") + "\0");
 
             int iBpP = Fnc.GetBitsPerPixel(this.pubPictureBox.Image.PixelFormat);
             // Turns a name like "Format24bppRgb" into "24 bpp Rgb" for display.
@@ -339,8 +339,8 @@ namespace PicView
             {
                 // Uncompressed size is width × height × bytes per pixel, e.g. 1000 × 1000 at 24
                 // bpp gives 3,000,000 bytes, about 2.86 MB.
-                double iPixelSize = iBpP / 8.0;
-                double dblMemSize = this.pubPictureBox.Image.Width * this.pubPictureBox.Image.Height * iPixelSize;
+                double dblPixelSize = iBpP / 8.0;
+                double dblMemSize = this.pubPictureBox.Image.Width * this.pubPictureBox.Image.Height * dblPixelSize;
                 txtMemSize.Text = Lang.GetStr("FileProp.txtMemSize", "{0} MB ({1} kB)", (dblMemSize / 1024 / 1024).ToString("#,##0.00") + "\0" + (dblMemSize / 1024).ToString("#,##0.0") + "\0" + dblMemSize.ToString("#,##0"));
             }
             else
