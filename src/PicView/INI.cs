@@ -35,10 +35,10 @@ namespace PicView
         public static string[] GetSectionNames(string sFileName)
         {
             // Lists longer than 32768 bytes are cut off at the buffer end.
-            byte[] saBuffer = new byte[32768];		// Buffer for the returned strings
+            byte[] baBuffer = new byte[32768];		// Buffer for the returned strings
             // The names come back separated by '\0', and the count excludes the final terminator.
-            uint iCount = GetPrivateProfileSectionNames(saBuffer, 32768, sFileName);
-            string s = Encoding.UTF8.GetString(saBuffer, 0, (int)iCount);
+            uint iCount = GetPrivateProfileSectionNames(baBuffer, 32768, sFileName);
+            string s = Encoding.UTF8.GetString(baBuffer, 0, (int)iCount);
             // RemoveEmptyEntries drops the trailing empty piece. A missing file or section gives
             // an empty array.
             return s.Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
@@ -50,10 +50,10 @@ namespace PicView
         /// </summary>
         public static string[] GetAllValues(string sFileName, string sSection)
         {
-            byte[] saBuffer = new byte[32768];		// Buffer for the returned strings
+            byte[] baBuffer = new byte[32768];		// Buffer for the returned strings
             // Each entry is one "key=value" line of the section.
-            uint iCount = GetPrivateProfileSection(sSection, saBuffer, 32768, sFileName);
-            string s = Encoding.UTF8.GetString(saBuffer, 0, (int)iCount);
+            uint iCount = GetPrivateProfileSection(sSection, baBuffer, 32768, sFileName);
+            string s = Encoding.UTF8.GetString(baBuffer, 0, (int)iCount);
             return s.Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
