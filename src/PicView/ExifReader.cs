@@ -27,228 +27,228 @@ namespace PicView
 
         public ExifReader()
         {
-            PropertyIds.Add((object)0x00, "GpsVer"); 						// GPS Tag version  Byte 	
-            PropertyIds.Add((object)0x01, "GpsLatitudeRef"); 				// North or South Latitude Ascii 	
-            PropertyIds.Add((object)0x02, "GpsLatitude");  					// Latitude  Rational 	
-            PropertyIds.Add((object)0x03, "GpsLongitudeRef");  				// East or West Longitude Ascii 	
-            PropertyIds.Add((object)0x04, "GpsLongitude");  				// Longitude  Rational 	
-            PropertyIds.Add((object)0x05, "GpsAltitudeRef"); 				// Altitude reference  Byte 	
-            PropertyIds.Add((object)0x06, "GpsAltitude");  					// Altitude  Rational 	
-            PropertyIds.Add((object)0x07, "GpsGpsTime");  					// GPS time (atomic clock)  Rational 	
-            PropertyIds.Add((object)0x08, "GpsGpsSatellites");  			// Satellites used for measurement  Ascii 	
-            PropertyIds.Add((object)0x09, "GpsGpsStatus");  				// Receiver status  Ascii 	
-            PropertyIds.Add((object)0x0a, "GpsGpsMeasureMode");  			// Measurement Mode  Ascii 	
-            PropertyIds.Add((object)0xb, "GpsGpsDop");  					// Measurement sensitivity  Rational 	
-            PropertyIds.Add((object)0x0c, "GpsSpeedRef");  					// Speed unit (km/h, mph, kn)  Ascii 	
-            PropertyIds.Add((object)0x0d, "GpsSpeed");  					// Speed of GPS receiver  Rational 	
-            PropertyIds.Add((object)0x0e, "GpsTrackRef");  					// Reference for direction of movement  Ascii 	
-            PropertyIds.Add((object)0x0f, "GpsTrack");    					// Direction of movement  Rational 	
-            PropertyIds.Add((object)0x10, "GpsImgDirRef");  				// Reference for direction of image  Ascii 	
-            PropertyIds.Add((object)0x11, "GpsImgDir");  					// Direction of image  Rational 	
-            PropertyIds.Add((object)0x12, "GpsMapDatum");  					// Geodetic survey data used  Ascii 	
-            PropertyIds.Add((object)0x13, "GpsDestLatRef"); 				// Reference for latitude of destination  Ascii 	
-            PropertyIds.Add((object)0x14, "GpsDestLat"); 					// Latitude of destination  Rational 	
-            PropertyIds.Add((object)0x15, "GpsDestLongRef");  				// Reference for longitude of destination  Ascii 	
-            PropertyIds.Add((object)0x16, "GpsDestLong");  					// Longitude of destination  Rational 	
-            PropertyIds.Add((object)0x17, "GpsDestBearRef");  				// Reference for bearing of destination  Ascii 	
-            PropertyIds.Add((object)0x18, "GpsDestBear");  					// Bearing of destination  Rational 	
-            PropertyIds.Add((object)0x19, "GpsDestDistRef");  				// Reference for distance to destination  Ascii 	
-            PropertyIds.Add((object)0x1a, "GpsDestDist");  					// Distance to destination  Rational 	
-            PropertyIds.Add((object)0xfe, "NewSubfileType");  				// A general indication of the kind of data contained in this subfile.  Long 	
-            PropertyIds.Add((object)0xff, "SubfileType");  					// A general indication of the kind of data contained in this subfile.  Short 	
-            PropertyIds.Add((object)0x100, "ImageWidth");  					// Image width  Short/Long 	
-            PropertyIds.Add((object)0x101, "ImageHeight");  				// Image height  Short/Long 	
-            PropertyIds.Add((object)0x102, "BitsPerSample");  				// Number of bits per component  Short 3 	
-            PropertyIds.Add((object)0x103, "Compression");  				// Compression scheme  Short 	
-            PropertyIds.Add((object)0x106, "PhotometricInterp");  			// Pixel composition  Short 	
-            PropertyIds.Add((object)0x107, "ThreshHolding");  				// Thesholding information used to reduce the number of tones  Short 	
-            PropertyIds.Add((object)0x108, "CellWidth");  					// The width of the dithering or halftoning matrix used to create a dithered or halftoned bilevel file  Short 	
-            PropertyIds.Add((object)0x109, "CellHeight"); 					// The height of the dithering or halftoning matrix used to create a dithered or halftoned bilevel file  Short 	
-            PropertyIds.Add((object)0x10A, "FillOrder");  					// The logical order of bits within a byte  Short 	
-            PropertyIds.Add((object)0x10d, "DocumentName");  				// The name of the document from which this image was scanned  Ascii 	
-            PropertyIds.Add((object)0x10e, "ImageDescription");  			// A character string giving the title of the image  Ascii 	
-            PropertyIds.Add((object)0x10f, "EquipMake");  					// The manufacturer of the scanner or digitizer used to create this TIFF file  Ascii 	
-            PropertyIds.Add((object)0x110, "EquipModel");  					// The model of the scanner or digitizer used to create this TIFF file  Ascii 	
-            PropertyIds.Add((object)0x111, "StripOffsets");    				// The byte offset of each strip  Short/Long 	
-            PropertyIds.Add((object)0x112, "Orientation");    				// The orientation of the image with respect to the rows and columns  Short 	
-            PropertyIds.Add((object)0x115, "SamplesPerPixel");				// The number of components per pixel  Short 	
-            PropertyIds.Add((object)0x116, "RowsPerStrip");  				// The number of rows per strip  Short/Long 	
-            PropertyIds.Add((object)0x117, "StripBytesCount");  			// The total number of bytes in each strip  Long/Short 	
-            PropertyIds.Add((object)0x118, "MinSampleValue");  				// The minimum component value used  Short 	
-            PropertyIds.Add((object)0x119, "MaxSampleValue");  				// The maximum component value used  Short 	
-            PropertyIds.Add((object)0x11A, "XResolution");  				// The number of pixels per ResolutionUnit in the ImageWidth direction  Rational 	
-            PropertyIds.Add((object)0x11b, "YResolution");  				// The number of pixels per ResolutionUnit in the ImageLength direction  Rational 	
-            PropertyIds.Add((object)0x11C, "PlanarConfig");   				// How the components of each pixel are stored  Short 	
-            PropertyIds.Add((object)0x11D, "PageName");  					// The name of the page from which this image was scanned  Ascii 	
-            PropertyIds.Add((object)0x11E, "XPosition");  					// X position of the image  Rational 	
-            PropertyIds.Add((object)0x11F, "YPosition");  					// Y position of the image  Rational 	
-            PropertyIds.Add((object)0x120, "FreeOffset");  					// For each string of contiguous unused bytes in a TIFF file, the byte offset of the string  Long 	
-            PropertyIds.Add((object)0x121, "FreeByteCounts");  				// For each string of contiguous unused bytes in a TIFF file, the number of bytes in the string  Long 	
-            PropertyIds.Add((object)0x122, "GrayResponseUnit");  			// The precision of the information contained in the GrayResponseCurve  Short 	
-            PropertyIds.Add((object)0x123, "GrayResponseCurve");   			// For grayscale data, the optical density of each possible pixel value  Short 	
-            PropertyIds.Add((object)0x124, "T4Option");  					// Options for Group 3 Fax compression  Long 	
-            PropertyIds.Add((object)0x125, "T6Option");  					// Options for Group 4 Fax compression  Long 	
-            PropertyIds.Add((object)0x128, "ResolutionUnit");   			// The unit of measurement for XResolution and YResolution  Short 	
-            PropertyIds.Add((object)0x129, "PageNumber");  					// The page number of the page from which this image was scanned  Short 	
-            PropertyIds.Add((object)0x12D, "TransferFunction");  			// Describes a transfer function for the image in tabular style  Short 	
-            PropertyIds.Add((object)0x131, "SoftwareUsed");  				// This tag records the name and version of the software package(s) used to create the image  Ascii 	
-            PropertyIds.Add((object)0x132, "DateTime");  					// Date and time of image creation  Ascii 	
-            PropertyIds.Add((object)0x13B, "Artist");  						// This tag records the name of the camera owner, photographer or image creator  Ascii 	
-            PropertyIds.Add((object)0x13C, "HostComputer");  				// This tag records information about the host computer used to generate the image  Ascii 	
-            PropertyIds.Add((object)0x13D, "Predictor");  					// A predictor is a mathematical operator that is applied to the image data before an encoding scheme is applied  Short 	
-            PropertyIds.Add((object)0x13E, "WhitePoint");  					// The chromaticity of the white point of the image  Rational 	
-            PropertyIds.Add((object)0x13F, "PrimaryChromaticities");  		// The chromaticities of the primaries of the image  Rational 	
-            PropertyIds.Add((object)0x140, "ColorMap");  					// A color map for palette color images  Short 	
-            PropertyIds.Add((object)0x141, "HalftoneHints");  				// Conveys to the halftone function the range of gray levels within a colorimetrically-specified image that should retain tonal detail  Short 	
-            PropertyIds.Add((object)0x142, "TileWidth");  					// The tile width in pixels  Short 	
-            PropertyIds.Add((object)0x143, "TileLength");  					// The tile length (height) in pixels  Short 	
-            PropertyIds.Add((object)0x144, "TileOffset");  					// For each tile, the byte offset of that tile  Long 	
-            PropertyIds.Add((object)0x145, "TileByteCounts");  				// For each tile, the number of (compressed) bytes in that tile  Long 	
-            PropertyIds.Add((object)0x14C, "InkSet"); 						// The set of inks used in a separated (PhotometricInterpretation=5) image  Short 	
-            PropertyIds.Add((object)0x14D, "InkNames");  					// The name of each ink used in a separated (PhotometricInterpretation=5) image  Ascii 	
-            PropertyIds.Add((object)0x14E, "NumberOfInks");  				// The number of inks  Short 	
-            PropertyIds.Add((object)0x150, "DotRange");  					// The component values that correspond to a 0% dot and 100% dot  Byte or Short 	
-            PropertyIds.Add((object)0x151, "TargetPrinter");  				// A description of the printing environment for which this separation is intended  Ascii 	
-            PropertyIds.Add((object)0x152, "ExtraSamples");  				// Specifies that each pixel has m extra components whose interpretation is defined by one of the values listed below.  Byte 	
-            PropertyIds.Add((object)0x153, "SampleFormat");  				// Specifies how to interpret each data sample in a pixel  Short 	
-            PropertyIds.Add((object)0x154, "SMinSampleValue");  			// Specifies the minimum sample value  Short 	
-            PropertyIds.Add((object)0x155, "SMaxSampleValue");  			// Specifies the maximum sample value  Short 	
-            PropertyIds.Add((object)0x156, "TransferRange");  				// Expands the range of the TransferFunction  Short 3 * 2^BitsPerSample 	
-            PropertyIds.Add((object)0x200, "JPEGProc");  					// This field indicates the process used to produce the compressed data  Short 	
-            PropertyIds.Add((object)0x201, "JPEGInterFormat");  			// The offset to the start byte (SOI) of JPEG compressed thumbnail data  Long 	
-            PropertyIds.Add((object)0x202, "JPEGInterLength");  			// The number of bytes of JPEG compressed thumbnail data  Long 	
-            PropertyIds.Add((object)0x203, "JPEGRestartInterval");  		// The value of Ri in a DRI marker segment  Short 	
-            PropertyIds.Add((object)0x205, "JPEGLosslessPredictors");  		// One predictor value per component, in component order  Short 	
-            PropertyIds.Add((object)0x206, "JPEGPointTransforms");  		// Point transform value per component, in component order  Short 	
-            PropertyIds.Add((object)0x207, "JPEGQTables");  				// Offsets to the start byte (SOI) of the quantization table for each component, in component order.  Long 	
-            PropertyIds.Add((object)0x208, "JPEGDCTables");  				// Offsets to the DC Huffman tables or lossless Huffman tables for each component, in component order.  Long 	
-            PropertyIds.Add((object)0x209, "JPEGACTables");  				// Offsets to the Huffmann AC tables for each component, in component order  Long 	
-            PropertyIds.Add((object)0x211, "YCbCrCoefficients");  			// The matrix coefficients for transformation from RGB to YCbCr image data  Rational 3 	
-            PropertyIds.Add((object)0x212, "YCbCrSubsampling");  			// The sampling ratio of chrominance components in relation to the luminance component  Short 	
-            PropertyIds.Add((object)0x213, "YCbCrPositioning");  			// The position of chrominance components in relation to the luminance component  Short 	
-            PropertyIds.Add((object)0x214, "REFBlackWhite");  				// The reference black point value and reference white point value  Long 	
-            PropertyIds.Add((object)0x301, "Gamma");  						// Gamma  Short 	
-            PropertyIds.Add((object)0x302, "ICCProfileDescriptor"); 		// ICC profile descriptor  Byte 	
-            PropertyIds.Add((object)0x303, "SRGBRenderingIntent");  		// SRGB rendering intent  Byte 	
-            PropertyIds.Add((object)0x320, "ImageTitle");  					// Image title  Ascii 	
-            PropertyIds.Add((object)0x5001, "ResolutionXUnit");  			// Resolution in width direction  Unit not specified  Long 	
-            PropertyIds.Add((object)0x5002, "ResolutionYUnit");  			// Resolution in height direction  Unit not specified  Long 	
-            PropertyIds.Add((object)0x5003, "ResolutionXLengthUnit");  		// Resolution in width direction  Unit is cm  Long 	
-            PropertyIds.Add((object)0x5004, "ResolutionYLengthUnit");  		// Resolution in height direction  Unit is cm  Long 	
-            PropertyIds.Add((object)0x5005, "PrintFlags");  				// Print flags  If this attribute and PrintFlagsVersion are included, both must agree with the Print Image Matching (PIM) valuesin the PRINT Image Matching attribute if it is present. Mainly recorded by FinePixS1Pro, S5000  Short 	
-            PropertyIds.Add((object)0x5006, "PrintFlagsVersion");  			// Print flags version  See PrintFlags  Short 	
-            PropertyIds.Add((object)0x5007, "PrintFlagsCrop");  			// Crop flags  Recorded by FinePixS1Pro. Indicates whether the image should be cropped or not  Long 	
-            PropertyIds.Add((object)0x5008, "PrintFlagsBleedWidth");  		// Extreme margin width (gap expected on margin side).  See PrintFlags  Long 	
-            PropertyIds.Add((object)0x5009, "PrintFlagsBleedWidthScale");  	// Extreme margin width scale. See PrintFlags Short 	
-            PropertyIds.Add((object)0x500A, "HalftoneLPI");  				// Halftone frequency. Recorded by FinePixS1Pro  Long 	
-            PropertyIds.Add((object)0x500B, "HalftoneLPIUnit");  			// Halftone frequency unit. See HalftoneLPI Short 	
-            PropertyIds.Add((object)0x500C, "HalftoneDegree");  			// Halftone degree. Recorded by FinePixS1Pro  Long 	
-            PropertyIds.Add((object)0x500D, "HalftoneShape");  				// Halftone shape. Grid configuration. Recorded by FinePixS1Pro  Short 	
-            PropertyIds.Add((object)0x500E, "HalftoneMisc");  				// Halftone setting value. Recorded by FinePixS1Pro  Short 	
-            PropertyIds.Add((object)0x500F, "HalftoneScreen");  			// Output screen. Recorded by FinePixS1Pro  Short 	
-            PropertyIds.Add((object)0x5010, "JPEGQuality");  				// JPEG quality in userProcessing. Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5011, "GridSize");  					// Grid interval (printer dependant).  Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5012, "ThumbnailFormat");  			// Thumbnail file format. Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5013, "ThumbnailWidth");  			// Thumbnail width. Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5014, "ThumbnailHeight");  			// Thumbnail height. Recorded by FinePixS1Pro  Short 	
-            PropertyIds.Add((object)0x5015, "ThumbnailColorDepth"); 		// Thumbnail color depth. Recorded by FinePixS1Pro  Short 	
-            PropertyIds.Add((object)0x5016, "ThumbnailPlanes");  			// Thumbnail planes Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5017, "ThumbnailRawBytes");  			// Thumbnail raw data bytes. Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5018, "ThumbnailSize");  				// Thumbnail data size. Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x5019, "ThumbnailCompressedSize");  	// Thumbnail compressed data size. Recorded by FinePixS1Pro  Byte 	
-            PropertyIds.Add((object)0x501A, "ColorTransferFunction");  		// For color images, defines a transfer function that maps pixel values into brightness values  Short 	
-            PropertyIds.Add((object)0x501B, "ThumbnailData");  				// Thumbnail data Byte 	
-            PropertyIds.Add((object)0x5020, "ThumbnailImageWidth");			// Thumbnail width   Short/Long 	
-            PropertyIds.Add((object)0x5021, "ThumbnailImageHeight");		// Thumbnail height   Short/Long 	
-            PropertyIds.Add((object)0x5022, "ThumbnailBitsPerSample");		// Number of bits per component  Short 	
-            PropertyIds.Add((object)0x5023, "ThumbnailCompression");		// Compression scheme  Short 	
-            PropertyIds.Add((object)0x5024, "ThumbnailPhotometricInterp"); 	// Pixel composition  Short 	
-            PropertyIds.Add((object)0x5025, "ThumbnailImageDescription"); 	// Image Tile  Ascii 	
-            PropertyIds.Add((object)0x5026, "ThumbnailEquipMake"); 			// Manufacturer of the equipment used to record the thumbnail  Ascii 	
-            PropertyIds.Add((object)0x5027, "ThumbnailEquipModel"); 		// Model of the equipment used to record the thumbnaiil  Ascii 	
-            PropertyIds.Add((object)0x5028, "ThumbnailStripOffsets"); 		// The byte offset of the strip.  Short/Long 	
-            PropertyIds.Add((object)0x5029, "ThumbnailOrientation"); 		// The orientation of the thumbnail with respect to the rows and columns  Short 	
-            PropertyIds.Add((object)0x502A, "ThumbnailSamplesPerPixel"); 	// Number of components  Short 	
-            PropertyIds.Add((object)0x502B, "ThumbnailRowsPerStrip"); 		// Number of rows per strip  Short/Long 	
-            PropertyIds.Add((object)0x502C, "ThumbnailStripBytesCount");	// Bytes per compressed strip  Long/Short 	
-            PropertyIds.Add((object)0x502D, "ThumbnailResolutionX"); 		// Horizontal resolution of the thumbnail image  Rational 	
-            PropertyIds.Add((object)0x502E, "ThumbnailResolutionY"); 		// Vertical resolution of the thumbnail image Rational 	
-            PropertyIds.Add((object)0x502F, "ThumbnailPlanarConfig"); 		// Thumbnail Image Configuration Short 	
-            PropertyIds.Add((object)0x5030, "ThumbnailResolutionUnit"); 	// Unit of thumbnail resolution Short 	
-            PropertyIds.Add((object)0x5031, "ThumbnailTransferFunction"); 	// Thumbnail gamma value correction  Short 	
-            PropertyIds.Add((object)0x5032, "ThumbnailSoftwareUsed"); 		// Thumbnail firmware version number  Ascii 	
-            PropertyIds.Add((object)0x5033, "ThumbnailDateTime"); 			// Thumbnail date and time  Format: Year:Month:Day Hour:Minute:Second, 19 Bytes + NULL terminator Ascii 	
-            PropertyIds.Add((object)0x5034, "ThumbnailArtist"); 			// Name of the thumbnail producer  Ascii 	
-            PropertyIds.Add((object)0x5035, "ThumbnailWhitePoint"); 		// Reference white point of the thumbnail image  Rational 	
-            PropertyIds.Add((object)0x5036, "ThumbnailPrimaryChromaticities"); 	// Display chromaticity of the red, green, and blue primaries and the white point of the display device  Rational 	
-            PropertyIds.Add((object)0x5037, "ThumbnailYCbCrCoefficients"); // Matrix coefficients for RGB to theYCbBr conversion  Rational 	
-            PropertyIds.Add((object)0x5038, "ThumbnailYCbCrSubsampling"); 	// Ratio of the thumbnail image's chrominance components to the luminance component  Short 	
-            PropertyIds.Add((object)0x5039, "ThumbnailYCbCrPositioning");	// Position of the luminance and chrominance components of the thumbnail image.  Short 	
-            PropertyIds.Add((object)0x503A, "ThumbnailRefBlackWhite"); 		// Color reference value  Long 	
-            PropertyIds.Add((object)0x503B, "ThumbnailCopyRight"); 		// Copyright information  Ascii 	
-            PropertyIds.Add((object)0x5090, "LuminanceTable"); 				// Luminance quantization table  Short 	
-            PropertyIds.Add((object)0x5091, "ChrominanceTable"); 			// Chrominance quantization table  Short 	
-            PropertyIds.Add((object)0x5100, "FrameDelay"); 					// Frame delay time (1/100 sec.)  Byte 	
-            PropertyIds.Add((object)0x5101, "LoopCount"); 					// Animation repeat count (0 = inf. loops)  Byte 	
-            PropertyIds.Add((object)0x5102, "GlobalPalette"); 				// Valid spectrum (in global palette)  Byte 	
-            PropertyIds.Add((object)0x5103, "IndexBackground"); 			// Index color of background pixel  Byte 	
-            PropertyIds.Add((object)0x5104, "IndexTransparent"); 			// Index color of transparent pixel  Byte 	
-            PropertyIds.Add((object)0x5110, "PixelUnit"); 					// Unit specifier for pixel/unit resolution attribute  Byte 	
-            PropertyIds.Add((object)0x5111, "PixelPerUnitX"); 				// Horizontal pixels per meter  Long 	
-            PropertyIds.Add((object)0x5112, "PixelPerUnitY"); 				// Vertical pixels per meter  Long 	
-            PropertyIds.Add((object)0x5113, "PaletteHistogram"); 			// Pallet histogram  Long 	
-            PropertyIds.Add((object)0x8298, "Copyright"); 					// Copyright holder  Ascii 	
-            PropertyIds.Add((object)0x829a, "ExifExposureTime"); 			// Exposure time (in seconds)  Rational 	
-            PropertyIds.Add((object)0x829d, "ExifFNumber"); 				// F Number  Rational 	
-            PropertyIds.Add((object)0x8769, "ExifIFD"); 					// Pointer to Exif-related data  Long 	
-            PropertyIds.Add((object)0x8773, "ICCProfile"); 					// ICC profile data  Undefined 	
-            PropertyIds.Add((object)0x8822, "ExifExposureProg"); 			// Exposure Program  Short 	
-            PropertyIds.Add((object)0x8824, "ExifSpectralSense"); 			// Spectral Sensitivity  Ascii 	
-            PropertyIds.Add((object)0x8825, "GpsIFD"); 						// Pointer to Exif-related data for GPS  Long 	
-            PropertyIds.Add((object)0x8827, "ExifISOSpeed"); 				// ISO Speed Ratings  Short 	
-            PropertyIds.Add((object)0x8828, "ExifOECF"); 					// Optoelectronic conversion factor  Undefined 	
-            PropertyIds.Add((object)0x9000, "ExifVer"); 					// Exif version  Undefined 	
-            PropertyIds.Add((object)0x9003, "ExifDTOrig"); 					// Date and time of original data generation  String 	
-            PropertyIds.Add((object)0x9004, "ExifDTDigitized"); 			// Date and time of digital data generation  String 	
-            PropertyIds.Add((object)0x9101, "ExifCompConfig"); 				// Arrangement of 	
-            PropertyIds.Add((object)0x9102, "ExifCompBPP"); 				// Image compression mode  Rational 	
-            PropertyIds.Add((object)0x9201, "ExifShutterSpeed"); 			// Shutter speed  Rational 	
-            PropertyIds.Add((object)0x9202, "ExifAperture"); 				// Lens aperture  Rational 	
-            PropertyIds.Add((object)0x9203, "ExifBrightness"); 				// Value of brightness  Rational 	
-            PropertyIds.Add((object)0x9204, "ExifExposureBias"); 			// Exposure bias  Rational 	
-            PropertyIds.Add((object)0x9205, "ExifMaxAperture"); 			// Smallest F number 	
-            PropertyIds.Add((object)0x9206, "ExifSubjectDist"); 			// Subject distance  Rational 	
-            PropertyIds.Add((object)0x9207, "ExifMeteringMode"); 			// Metering mode  Short 	
-            PropertyIds.Add((object)0x9208, "ExifLightSource"); 			// Light source  Short 	
-            PropertyIds.Add((object)0x9209, "ExifFlash"); 					// Flash  Short 	
-            PropertyIds.Add((object)0x920A, "ExifFocalLength"); 			// Lens focal length  Rational 	
-            PropertyIds.Add((object)0x927C, "ExifMakerNote"); 				// Maker Note Undefined 	
-            PropertyIds.Add((object)0x9286, "ExifUserComment"); 			// User comment  Undefined 	
-            PropertyIds.Add((object)0x9290, "ExifDTSubsec"); 				// DateTime subseconds  Ascii 	
-            PropertyIds.Add((object)0x9291, "ExifDTOrigSS"); 				// DateTimeOriginal subseconds  Ascii 	
-            PropertyIds.Add((object)0x9292, "ExifDTDigSS"); 				// DateTimeDigitized subseconds Ascii 	
-            PropertyIds.Add((object)0x9c9b, "Title"); 						// Title tag used by IELoadPicture  Unicode 	
-            PropertyIds.Add((object)0x9c9c, "Comments"); 					// Comments tag used by IELoadPicture  Unicode 	
-            PropertyIds.Add((object)0x9c9d, "Author"); 						// Author tag used by IELoadPicture  Unicode 	
-            PropertyIds.Add((object)0x9c9e, "Keywords"); 					// Keywords tag used by IELoadPicture  Unicode 	
-            PropertyIds.Add((object)0x9c9f, "Subject"); 					// Subject tag used by IELoadPicture  Unicode 	
-            PropertyIds.Add((object)0xA000, "ExifFPXVer"); 					// Type not defined  Undefined 	
-            PropertyIds.Add((object)0xA001, "ExifColorSpace"); 				// Color space information tag  Short 	
-            PropertyIds.Add((object)0xA002, "ExifPixXDim"); 				// Valid image width  Short/Long 	
-            PropertyIds.Add((object)0xA003, "ExifPixYDim"); 				// Valid image height  Short/Long 	
-            PropertyIds.Add((object)0xA004, "ExifRelatedWav"); 				// Related audio file  Ascii 	
-            PropertyIds.Add((object)0xA005, "ExifInterop"); 				// Interoperability arribute  Long 	
-            PropertyIds.Add((object)0xA20B, "ExifFlashEnergy"); 			// Flash energy  Rational 	
-            PropertyIds.Add((object)0xA20C, "ExifSpatialFR"); // Spatial frequency response
-            PropertyIds.Add((object)0xA20E, "ExifFocalXRes"); 				// Focal plane X resolution  Rational 	
-            PropertyIds.Add((object)0xA20F, "ExifFocalYRes"); 				// Focal plane Y resolution  Rational 	
-            PropertyIds.Add((object)0xA210, "ExifFocalResUnit"); 			// Focal plane resolution unit  Short 	
-            PropertyIds.Add((object)0xA214, "ExifSubjectLoc"); 				// Subject location  Short 	
-            PropertyIds.Add((object)0xA215, "ExifExposureIndex"); 			// Exposure index  Rational 	
-            PropertyIds.Add((object)0xA217, "ExifSensingMethod"); 			// Sensing method  Short 	
-            PropertyIds.Add((object)0xa300, "ExifFileSource"); 			// File source Undefined 	
-            PropertyIds.Add((object)0xA301, "ExifSceneType"); 				// Scene type  Undefined 	
-            PropertyIds.Add((object)0xA302, "ExifCfaPattern"); 				// CFA pattern  Undefined 	
+            PropertyIds.Add(0x00, "GpsVer"); 						// GPS Tag version  Byte 	
+            PropertyIds.Add(0x01, "GpsLatitudeRef"); 				// North or South Latitude Ascii 	
+            PropertyIds.Add(0x02, "GpsLatitude");  					// Latitude  Rational 	
+            PropertyIds.Add(0x03, "GpsLongitudeRef");  				// East or West Longitude Ascii 	
+            PropertyIds.Add(0x04, "GpsLongitude");  				// Longitude  Rational 	
+            PropertyIds.Add(0x05, "GpsAltitudeRef"); 				// Altitude reference  Byte 	
+            PropertyIds.Add(0x06, "GpsAltitude");  					// Altitude  Rational 	
+            PropertyIds.Add(0x07, "GpsGpsTime");  					// GPS time (atomic clock)  Rational 	
+            PropertyIds.Add(0x08, "GpsGpsSatellites");  			// Satellites used for measurement  Ascii 	
+            PropertyIds.Add(0x09, "GpsGpsStatus");  				// Receiver status  Ascii 	
+            PropertyIds.Add(0x0a, "GpsGpsMeasureMode");  			// Measurement Mode  Ascii 	
+            PropertyIds.Add(0xb, "GpsGpsDop");  					// Measurement sensitivity  Rational 	
+            PropertyIds.Add(0x0c, "GpsSpeedRef");  					// Speed unit (km/h, mph, kn)  Ascii 	
+            PropertyIds.Add(0x0d, "GpsSpeed");  					// Speed of GPS receiver  Rational 	
+            PropertyIds.Add(0x0e, "GpsTrackRef");  					// Reference for direction of movement  Ascii 	
+            PropertyIds.Add(0x0f, "GpsTrack");    					// Direction of movement  Rational 	
+            PropertyIds.Add(0x10, "GpsImgDirRef");  				// Reference for direction of image  Ascii 	
+            PropertyIds.Add(0x11, "GpsImgDir");  					// Direction of image  Rational 	
+            PropertyIds.Add(0x12, "GpsMapDatum");  					// Geodetic survey data used  Ascii 	
+            PropertyIds.Add(0x13, "GpsDestLatRef"); 				// Reference for latitude of destination  Ascii 	
+            PropertyIds.Add(0x14, "GpsDestLat"); 					// Latitude of destination  Rational 	
+            PropertyIds.Add(0x15, "GpsDestLongRef");  				// Reference for longitude of destination  Ascii 	
+            PropertyIds.Add(0x16, "GpsDestLong");  					// Longitude of destination  Rational 	
+            PropertyIds.Add(0x17, "GpsDestBearRef");  				// Reference for bearing of destination  Ascii 	
+            PropertyIds.Add(0x18, "GpsDestBear");  					// Bearing of destination  Rational 	
+            PropertyIds.Add(0x19, "GpsDestDistRef");  				// Reference for distance to destination  Ascii 	
+            PropertyIds.Add(0x1a, "GpsDestDist");  					// Distance to destination  Rational 	
+            PropertyIds.Add(0xfe, "NewSubfileType");  				// A general indication of the kind of data contained in this subfile.  Long 	
+            PropertyIds.Add(0xff, "SubfileType");  					// A general indication of the kind of data contained in this subfile.  Short 	
+            PropertyIds.Add(0x100, "ImageWidth");  					// Image width  Short/Long 	
+            PropertyIds.Add(0x101, "ImageHeight");  				// Image height  Short/Long 	
+            PropertyIds.Add(0x102, "BitsPerSample");  				// Number of bits per component  Short 3 	
+            PropertyIds.Add(0x103, "Compression");  				// Compression scheme  Short 	
+            PropertyIds.Add(0x106, "PhotometricInterp");  			// Pixel composition  Short 	
+            PropertyIds.Add(0x107, "ThreshHolding");  				// Thesholding information used to reduce the number of tones  Short 	
+            PropertyIds.Add(0x108, "CellWidth");  					// The width of the dithering or halftoning matrix used to create a dithered or halftoned bilevel file  Short 	
+            PropertyIds.Add(0x109, "CellHeight"); 					// The height of the dithering or halftoning matrix used to create a dithered or halftoned bilevel file  Short 	
+            PropertyIds.Add(0x10A, "FillOrder");  					// The logical order of bits within a byte  Short 	
+            PropertyIds.Add(0x10d, "DocumentName");  				// The name of the document from which this image was scanned  Ascii 	
+            PropertyIds.Add(0x10e, "ImageDescription");  			// A character string giving the title of the image  Ascii 	
+            PropertyIds.Add(0x10f, "EquipMake");  					// The manufacturer of the scanner or digitizer used to create this TIFF file  Ascii 	
+            PropertyIds.Add(0x110, "EquipModel");  					// The model of the scanner or digitizer used to create this TIFF file  Ascii 	
+            PropertyIds.Add(0x111, "StripOffsets");    				// The byte offset of each strip  Short/Long 	
+            PropertyIds.Add(0x112, "Orientation");    				// The orientation of the image with respect to the rows and columns  Short 	
+            PropertyIds.Add(0x115, "SamplesPerPixel");				// The number of components per pixel  Short 	
+            PropertyIds.Add(0x116, "RowsPerStrip");  				// The number of rows per strip  Short/Long 	
+            PropertyIds.Add(0x117, "StripBytesCount");  			// The total number of bytes in each strip  Long/Short 	
+            PropertyIds.Add(0x118, "MinSampleValue");  				// The minimum component value used  Short 	
+            PropertyIds.Add(0x119, "MaxSampleValue");  				// The maximum component value used  Short 	
+            PropertyIds.Add(0x11A, "XResolution");  				// The number of pixels per ResolutionUnit in the ImageWidth direction  Rational 	
+            PropertyIds.Add(0x11b, "YResolution");  				// The number of pixels per ResolutionUnit in the ImageLength direction  Rational 	
+            PropertyIds.Add(0x11C, "PlanarConfig");   				// How the components of each pixel are stored  Short 	
+            PropertyIds.Add(0x11D, "PageName");  					// The name of the page from which this image was scanned  Ascii 	
+            PropertyIds.Add(0x11E, "XPosition");  					// X position of the image  Rational 	
+            PropertyIds.Add(0x11F, "YPosition");  					// Y position of the image  Rational 	
+            PropertyIds.Add(0x120, "FreeOffset");  					// For each string of contiguous unused bytes in a TIFF file, the byte offset of the string  Long 	
+            PropertyIds.Add(0x121, "FreeByteCounts");  				// For each string of contiguous unused bytes in a TIFF file, the number of bytes in the string  Long 	
+            PropertyIds.Add(0x122, "GrayResponseUnit");  			// The precision of the information contained in the GrayResponseCurve  Short 	
+            PropertyIds.Add(0x123, "GrayResponseCurve");   			// For grayscale data, the optical density of each possible pixel value  Short 	
+            PropertyIds.Add(0x124, "T4Option");  					// Options for Group 3 Fax compression  Long 	
+            PropertyIds.Add(0x125, "T6Option");  					// Options for Group 4 Fax compression  Long 	
+            PropertyIds.Add(0x128, "ResolutionUnit");   			// The unit of measurement for XResolution and YResolution  Short 	
+            PropertyIds.Add(0x129, "PageNumber");  					// The page number of the page from which this image was scanned  Short 	
+            PropertyIds.Add(0x12D, "TransferFunction");  			// Describes a transfer function for the image in tabular style  Short 	
+            PropertyIds.Add(0x131, "SoftwareUsed");  				// This tag records the name and version of the software package(s) used to create the image  Ascii 	
+            PropertyIds.Add(0x132, "DateTime");  					// Date and time of image creation  Ascii 	
+            PropertyIds.Add(0x13B, "Artist");  						// This tag records the name of the camera owner, photographer or image creator  Ascii 	
+            PropertyIds.Add(0x13C, "HostComputer");  				// This tag records information about the host computer used to generate the image  Ascii 	
+            PropertyIds.Add(0x13D, "Predictor");  					// A predictor is a mathematical operator that is applied to the image data before an encoding scheme is applied  Short 	
+            PropertyIds.Add(0x13E, "WhitePoint");  					// The chromaticity of the white point of the image  Rational 	
+            PropertyIds.Add(0x13F, "PrimaryChromaticities");  		// The chromaticities of the primaries of the image  Rational 	
+            PropertyIds.Add(0x140, "ColorMap");  					// A color map for palette color images  Short 	
+            PropertyIds.Add(0x141, "HalftoneHints");  				// Conveys to the halftone function the range of gray levels within a colorimetrically-specified image that should retain tonal detail  Short 	
+            PropertyIds.Add(0x142, "TileWidth");  					// The tile width in pixels  Short 	
+            PropertyIds.Add(0x143, "TileLength");  					// The tile length (height) in pixels  Short 	
+            PropertyIds.Add(0x144, "TileOffset");  					// For each tile, the byte offset of that tile  Long 	
+            PropertyIds.Add(0x145, "TileByteCounts");  				// For each tile, the number of (compressed) bytes in that tile  Long 	
+            PropertyIds.Add(0x14C, "InkSet"); 						// The set of inks used in a separated (PhotometricInterpretation=5) image  Short 	
+            PropertyIds.Add(0x14D, "InkNames");  					// The name of each ink used in a separated (PhotometricInterpretation=5) image  Ascii 	
+            PropertyIds.Add(0x14E, "NumberOfInks");  				// The number of inks  Short 	
+            PropertyIds.Add(0x150, "DotRange");  					// The component values that correspond to a 0% dot and 100% dot  Byte or Short 	
+            PropertyIds.Add(0x151, "TargetPrinter");  				// A description of the printing environment for which this separation is intended  Ascii 	
+            PropertyIds.Add(0x152, "ExtraSamples");  				// Specifies that each pixel has m extra components whose interpretation is defined by one of the values listed below.  Byte 	
+            PropertyIds.Add(0x153, "SampleFormat");  				// Specifies how to interpret each data sample in a pixel  Short 	
+            PropertyIds.Add(0x154, "SMinSampleValue");  			// Specifies the minimum sample value  Short 	
+            PropertyIds.Add(0x155, "SMaxSampleValue");  			// Specifies the maximum sample value  Short 	
+            PropertyIds.Add(0x156, "TransferRange");  				// Expands the range of the TransferFunction  Short 3 * 2^BitsPerSample 	
+            PropertyIds.Add(0x200, "JPEGProc");  					// This field indicates the process used to produce the compressed data  Short 	
+            PropertyIds.Add(0x201, "JPEGInterFormat");  			// The offset to the start byte (SOI) of JPEG compressed thumbnail data  Long 	
+            PropertyIds.Add(0x202, "JPEGInterLength");  			// The number of bytes of JPEG compressed thumbnail data  Long 	
+            PropertyIds.Add(0x203, "JPEGRestartInterval");  		// The value of Ri in a DRI marker segment  Short 	
+            PropertyIds.Add(0x205, "JPEGLosslessPredictors");  		// One predictor value per component, in component order  Short 	
+            PropertyIds.Add(0x206, "JPEGPointTransforms");  		// Point transform value per component, in component order  Short 	
+            PropertyIds.Add(0x207, "JPEGQTables");  				// Offsets to the start byte (SOI) of the quantization table for each component, in component order.  Long 	
+            PropertyIds.Add(0x208, "JPEGDCTables");  				// Offsets to the DC Huffman tables or lossless Huffman tables for each component, in component order.  Long 	
+            PropertyIds.Add(0x209, "JPEGACTables");  				// Offsets to the Huffmann AC tables for each component, in component order  Long 	
+            PropertyIds.Add(0x211, "YCbCrCoefficients");  			// The matrix coefficients for transformation from RGB to YCbCr image data  Rational 3 	
+            PropertyIds.Add(0x212, "YCbCrSubsampling");  			// The sampling ratio of chrominance components in relation to the luminance component  Short 	
+            PropertyIds.Add(0x213, "YCbCrPositioning");  			// The position of chrominance components in relation to the luminance component  Short 	
+            PropertyIds.Add(0x214, "REFBlackWhite");  				// The reference black point value and reference white point value  Long 	
+            PropertyIds.Add(0x301, "Gamma");  						// Gamma  Short 	
+            PropertyIds.Add(0x302, "ICCProfileDescriptor"); 		// ICC profile descriptor  Byte 	
+            PropertyIds.Add(0x303, "SRGBRenderingIntent");  		// SRGB rendering intent  Byte 	
+            PropertyIds.Add(0x320, "ImageTitle");  					// Image title  Ascii 	
+            PropertyIds.Add(0x5001, "ResolutionXUnit");  			// Resolution in width direction  Unit not specified  Long 	
+            PropertyIds.Add(0x5002, "ResolutionYUnit");  			// Resolution in height direction  Unit not specified  Long 	
+            PropertyIds.Add(0x5003, "ResolutionXLengthUnit");  		// Resolution in width direction  Unit is cm  Long 	
+            PropertyIds.Add(0x5004, "ResolutionYLengthUnit");  		// Resolution in height direction  Unit is cm  Long 	
+            PropertyIds.Add(0x5005, "PrintFlags");  				// Print flags  If this attribute and PrintFlagsVersion are included, both must agree with the Print Image Matching (PIM) valuesin the PRINT Image Matching attribute if it is present. Mainly recorded by FinePixS1Pro, S5000  Short 	
+            PropertyIds.Add(0x5006, "PrintFlagsVersion");  			// Print flags version  See PrintFlags  Short 	
+            PropertyIds.Add(0x5007, "PrintFlagsCrop");  			// Crop flags  Recorded by FinePixS1Pro. Indicates whether the image should be cropped or not  Long 	
+            PropertyIds.Add(0x5008, "PrintFlagsBleedWidth");  		// Extreme margin width (gap expected on margin side).  See PrintFlags  Long 	
+            PropertyIds.Add(0x5009, "PrintFlagsBleedWidthScale");  	// Extreme margin width scale. See PrintFlags Short 	
+            PropertyIds.Add(0x500A, "HalftoneLPI");  				// Halftone frequency. Recorded by FinePixS1Pro  Long 	
+            PropertyIds.Add(0x500B, "HalftoneLPIUnit");  			// Halftone frequency unit. See HalftoneLPI Short 	
+            PropertyIds.Add(0x500C, "HalftoneDegree");  			// Halftone degree. Recorded by FinePixS1Pro  Long 	
+            PropertyIds.Add(0x500D, "HalftoneShape");  				// Halftone shape. Grid configuration. Recorded by FinePixS1Pro  Short 	
+            PropertyIds.Add(0x500E, "HalftoneMisc");  				// Halftone setting value. Recorded by FinePixS1Pro  Short 	
+            PropertyIds.Add(0x500F, "HalftoneScreen");  			// Output screen. Recorded by FinePixS1Pro  Short 	
+            PropertyIds.Add(0x5010, "JPEGQuality");  				// JPEG quality in userProcessing. Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5011, "GridSize");  					// Grid interval (printer dependant).  Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5012, "ThumbnailFormat");  			// Thumbnail file format. Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5013, "ThumbnailWidth");  			// Thumbnail width. Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5014, "ThumbnailHeight");  			// Thumbnail height. Recorded by FinePixS1Pro  Short 	
+            PropertyIds.Add(0x5015, "ThumbnailColorDepth"); 		// Thumbnail color depth. Recorded by FinePixS1Pro  Short 	
+            PropertyIds.Add(0x5016, "ThumbnailPlanes");  			// Thumbnail planes Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5017, "ThumbnailRawBytes");  			// Thumbnail raw data bytes. Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5018, "ThumbnailSize");  				// Thumbnail data size. Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x5019, "ThumbnailCompressedSize");  	// Thumbnail compressed data size. Recorded by FinePixS1Pro  Byte 	
+            PropertyIds.Add(0x501A, "ColorTransferFunction");  		// For color images, defines a transfer function that maps pixel values into brightness values  Short 	
+            PropertyIds.Add(0x501B, "ThumbnailData");  				// Thumbnail data Byte 	
+            PropertyIds.Add(0x5020, "ThumbnailImageWidth");			// Thumbnail width   Short/Long 	
+            PropertyIds.Add(0x5021, "ThumbnailImageHeight");		// Thumbnail height   Short/Long 	
+            PropertyIds.Add(0x5022, "ThumbnailBitsPerSample");		// Number of bits per component  Short 	
+            PropertyIds.Add(0x5023, "ThumbnailCompression");		// Compression scheme  Short 	
+            PropertyIds.Add(0x5024, "ThumbnailPhotometricInterp"); 	// Pixel composition  Short 	
+            PropertyIds.Add(0x5025, "ThumbnailImageDescription"); 	// Image Tile  Ascii 	
+            PropertyIds.Add(0x5026, "ThumbnailEquipMake"); 			// Manufacturer of the equipment used to record the thumbnail  Ascii 	
+            PropertyIds.Add(0x5027, "ThumbnailEquipModel"); 		// Model of the equipment used to record the thumbnaiil  Ascii 	
+            PropertyIds.Add(0x5028, "ThumbnailStripOffsets"); 		// The byte offset of the strip.  Short/Long 	
+            PropertyIds.Add(0x5029, "ThumbnailOrientation"); 		// The orientation of the thumbnail with respect to the rows and columns  Short 	
+            PropertyIds.Add(0x502A, "ThumbnailSamplesPerPixel"); 	// Number of components  Short 	
+            PropertyIds.Add(0x502B, "ThumbnailRowsPerStrip"); 		// Number of rows per strip  Short/Long 	
+            PropertyIds.Add(0x502C, "ThumbnailStripBytesCount");	// Bytes per compressed strip  Long/Short 	
+            PropertyIds.Add(0x502D, "ThumbnailResolutionX"); 		// Horizontal resolution of the thumbnail image  Rational 	
+            PropertyIds.Add(0x502E, "ThumbnailResolutionY"); 		// Vertical resolution of the thumbnail image Rational 	
+            PropertyIds.Add(0x502F, "ThumbnailPlanarConfig"); 		// Thumbnail Image Configuration Short 	
+            PropertyIds.Add(0x5030, "ThumbnailResolutionUnit"); 	// Unit of thumbnail resolution Short 	
+            PropertyIds.Add(0x5031, "ThumbnailTransferFunction"); 	// Thumbnail gamma value correction  Short 	
+            PropertyIds.Add(0x5032, "ThumbnailSoftwareUsed"); 		// Thumbnail firmware version number  Ascii 	
+            PropertyIds.Add(0x5033, "ThumbnailDateTime"); 			// Thumbnail date and time  Format: Year:Month:Day Hour:Minute:Second, 19 Bytes + NULL terminator Ascii 	
+            PropertyIds.Add(0x5034, "ThumbnailArtist"); 			// Name of the thumbnail producer  Ascii 	
+            PropertyIds.Add(0x5035, "ThumbnailWhitePoint"); 		// Reference white point of the thumbnail image  Rational 	
+            PropertyIds.Add(0x5036, "ThumbnailPrimaryChromaticities"); 	// Display chromaticity of the red, green, and blue primaries and the white point of the display device  Rational 	
+            PropertyIds.Add(0x5037, "ThumbnailYCbCrCoefficients"); // Matrix coefficients for RGB to theYCbBr conversion  Rational 	
+            PropertyIds.Add(0x5038, "ThumbnailYCbCrSubsampling"); 	// Ratio of the thumbnail image's chrominance components to the luminance component  Short 	
+            PropertyIds.Add(0x5039, "ThumbnailYCbCrPositioning");	// Position of the luminance and chrominance components of the thumbnail image.  Short 	
+            PropertyIds.Add(0x503A, "ThumbnailRefBlackWhite"); 		// Color reference value  Long 	
+            PropertyIds.Add(0x503B, "ThumbnailCopyRight"); 		// Copyright information  Ascii 	
+            PropertyIds.Add(0x5090, "LuminanceTable"); 				// Luminance quantization table  Short 	
+            PropertyIds.Add(0x5091, "ChrominanceTable"); 			// Chrominance quantization table  Short 	
+            PropertyIds.Add(0x5100, "FrameDelay"); 					// Frame delay time (1/100 sec.)  Byte 	
+            PropertyIds.Add(0x5101, "LoopCount"); 					// Animation repeat count (0 = inf. loops)  Byte 	
+            PropertyIds.Add(0x5102, "GlobalPalette"); 				// Valid spectrum (in global palette)  Byte 	
+            PropertyIds.Add(0x5103, "IndexBackground"); 			// Index color of background pixel  Byte 	
+            PropertyIds.Add(0x5104, "IndexTransparent"); 			// Index color of transparent pixel  Byte 	
+            PropertyIds.Add(0x5110, "PixelUnit"); 					// Unit specifier for pixel/unit resolution attribute  Byte 	
+            PropertyIds.Add(0x5111, "PixelPerUnitX"); 				// Horizontal pixels per meter  Long 	
+            PropertyIds.Add(0x5112, "PixelPerUnitY"); 				// Vertical pixels per meter  Long 	
+            PropertyIds.Add(0x5113, "PaletteHistogram"); 			// Pallet histogram  Long 	
+            PropertyIds.Add(0x8298, "Copyright"); 					// Copyright holder  Ascii 	
+            PropertyIds.Add(0x829a, "ExifExposureTime"); 			// Exposure time (in seconds)  Rational 	
+            PropertyIds.Add(0x829d, "ExifFNumber"); 				// F Number  Rational 	
+            PropertyIds.Add(0x8769, "ExifIFD"); 					// Pointer to Exif-related data  Long 	
+            PropertyIds.Add(0x8773, "ICCProfile"); 					// ICC profile data  Undefined 	
+            PropertyIds.Add(0x8822, "ExifExposureProg"); 			// Exposure Program  Short 	
+            PropertyIds.Add(0x8824, "ExifSpectralSense"); 			// Spectral Sensitivity  Ascii 	
+            PropertyIds.Add(0x8825, "GpsIFD"); 						// Pointer to Exif-related data for GPS  Long 	
+            PropertyIds.Add(0x8827, "ExifISOSpeed"); 				// ISO Speed Ratings  Short 	
+            PropertyIds.Add(0x8828, "ExifOECF"); 					// Optoelectronic conversion factor  Undefined 	
+            PropertyIds.Add(0x9000, "ExifVer"); 					// Exif version  Undefined 	
+            PropertyIds.Add(0x9003, "ExifDTOrig"); 					// Date and time of original data generation  String 	
+            PropertyIds.Add(0x9004, "ExifDTDigitized"); 			// Date and time of digital data generation  String 	
+            PropertyIds.Add(0x9101, "ExifCompConfig"); 				// Arrangement of 	
+            PropertyIds.Add(0x9102, "ExifCompBPP"); 				// Image compression mode  Rational 	
+            PropertyIds.Add(0x9201, "ExifShutterSpeed"); 			// Shutter speed  Rational 	
+            PropertyIds.Add(0x9202, "ExifAperture"); 				// Lens aperture  Rational 	
+            PropertyIds.Add(0x9203, "ExifBrightness"); 				// Value of brightness  Rational 	
+            PropertyIds.Add(0x9204, "ExifExposureBias"); 			// Exposure bias  Rational 	
+            PropertyIds.Add(0x9205, "ExifMaxAperture"); 			// Smallest F number 	
+            PropertyIds.Add(0x9206, "ExifSubjectDist"); 			// Subject distance  Rational 	
+            PropertyIds.Add(0x9207, "ExifMeteringMode"); 			// Metering mode  Short 	
+            PropertyIds.Add(0x9208, "ExifLightSource"); 			// Light source  Short 	
+            PropertyIds.Add(0x9209, "ExifFlash"); 					// Flash  Short 	
+            PropertyIds.Add(0x920A, "ExifFocalLength"); 			// Lens focal length  Rational 	
+            PropertyIds.Add(0x927C, "ExifMakerNote"); 				// Maker Note Undefined 	
+            PropertyIds.Add(0x9286, "ExifUserComment"); 			// User comment  Undefined 	
+            PropertyIds.Add(0x9290, "ExifDTSubsec"); 				// DateTime subseconds  Ascii 	
+            PropertyIds.Add(0x9291, "ExifDTOrigSS"); 				// DateTimeOriginal subseconds  Ascii 	
+            PropertyIds.Add(0x9292, "ExifDTDigSS"); 				// DateTimeDigitized subseconds Ascii 	
+            PropertyIds.Add(0x9c9b, "Title"); 						// Title tag used by IELoadPicture  Unicode 	
+            PropertyIds.Add(0x9c9c, "Comments"); 					// Comments tag used by IELoadPicture  Unicode 	
+            PropertyIds.Add(0x9c9d, "Author"); 						// Author tag used by IELoadPicture  Unicode 	
+            PropertyIds.Add(0x9c9e, "Keywords"); 					// Keywords tag used by IELoadPicture  Unicode 	
+            PropertyIds.Add(0x9c9f, "Subject"); 					// Subject tag used by IELoadPicture  Unicode 	
+            PropertyIds.Add(0xA000, "ExifFPXVer"); 					// Type not defined  Undefined 	
+            PropertyIds.Add(0xA001, "ExifColorSpace"); 				// Color space information tag  Short 	
+            PropertyIds.Add(0xA002, "ExifPixXDim"); 				// Valid image width  Short/Long 	
+            PropertyIds.Add(0xA003, "ExifPixYDim"); 				// Valid image height  Short/Long 	
+            PropertyIds.Add(0xA004, "ExifRelatedWav"); 				// Related audio file  Ascii 	
+            PropertyIds.Add(0xA005, "ExifInterop"); 				// Interoperability arribute  Long 	
+            PropertyIds.Add(0xA20B, "ExifFlashEnergy"); 			// Flash energy  Rational 	
+            PropertyIds.Add(0xA20C, "ExifSpatialFR"); // Spatial frequency response
+            PropertyIds.Add(0xA20E, "ExifFocalXRes"); 				// Focal plane X resolution  Rational 	
+            PropertyIds.Add(0xA20F, "ExifFocalYRes"); 				// Focal plane Y resolution  Rational 	
+            PropertyIds.Add(0xA210, "ExifFocalResUnit"); 			// Focal plane resolution unit  Short 	
+            PropertyIds.Add(0xA214, "ExifSubjectLoc"); 				// Subject location  Short 	
+            PropertyIds.Add(0xA215, "ExifExposureIndex"); 			// Exposure index  Rational 	
+            PropertyIds.Add(0xA217, "ExifSensingMethod"); 			// Sensing method  Short 	
+            PropertyIds.Add(0xa300, "ExifFileSource"); 			// File source Undefined 	
+            PropertyIds.Add(0xA301, "ExifSceneType"); 				// Scene type  Undefined 	
+            PropertyIds.Add(0xA302, "ExifCfaPattern"); 				// CFA pattern  Undefined 	
         }
 
         public string GetPropertyString(string sPropertyName)
