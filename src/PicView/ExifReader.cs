@@ -721,7 +721,7 @@ namespace PicView
             }
             #endregion
 
-            #region String und Double-Hragment-Methoden
+            #region String und Double-Fragment-Methoden
             public string ToString(string sp)
             {
                 // A null separator falls back to "/".
