@@ -20,7 +20,6 @@ namespace PicView
 			// Construct the pathnames to the INI files
 			Settings.Config.AppExeFile = Assembly.GetExecutingAssembly().Location;
 			FileInfo oAppEntry = new FileInfo(Settings.Config.AppExeFile);
-			FileVersionInfo oVersionInfo = FileVersionInfo.GetVersionInfo(Settings.Config.AppExeFile);
 
 			// An executable of the same name in the current directory takes precedence over the
 			// assembly's own folder.
