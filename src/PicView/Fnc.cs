@@ -169,11 +169,9 @@ public static string StrPart(string sString, string sDelim, int iPart) {
 /// GetShortPathName can write, and its result code is not checked.
 /// </summary>
 public static string GetShortFileName(string sFileName) {
-int iResult;
-
 if (File.Exists(sFileName) == false) return "";
 StringBuilder sbFile = new StringBuilder(255);
-iResult = GetShortPathName(sFileName, sbFile, sbFile.Capacity);
+GetShortPathName(sFileName, sbFile, sbFile.Capacity);
 		return sbFile.ToString();
 }
 
