@@ -208,15 +208,15 @@ namespace PicView
 			Settings.View.ShowFilenameInTitle = xmlSettings.GetValueBool("View.ShowFilenameInTitle", false);
 			Settings.View.ShowFullFilenameInTitle = xmlSettings.GetValueBool("View.ShowFullFilenameInTitle", false);
 			Settings.View.FullScreenInfo.Visible = xmlSettings.GetValueBool("View.FullScreenInfo.Visible", true);
-			Settings.View.FullScreenInfo.Position = xmlSettings.GetValueInt("View.FullScreenInfo.Position", 1);
+			Settings.View.FullScreenInfo.Position = xmlSettings.GetValueInt("View.FullScreenInfo.Position", FullScreenInfoPos.Bottom);
 
 			// Only positions 0 and 1 are accepted, and anything else falls back to 1.
-			if ((Settings.View.FullScreenInfo.Position < 0) || (Settings.View.FullScreenInfo.Position > 1)) Settings.View.FullScreenInfo.Position = 1;
+			if ((Settings.View.FullScreenInfo.Position < FullScreenInfoPos.Top) || (Settings.View.FullScreenInfo.Position > FullScreenInfoPos.Bottom)) Settings.View.FullScreenInfo.Position = FullScreenInfoPos.Bottom;
 
-			Settings.View.FullScreenInfo.TextAlign = xmlSettings.GetValueInt("View.FullScreenInfo.TextAlign", 0);
+			Settings.View.FullScreenInfo.TextAlign = xmlSettings.GetValueInt("View.FullScreenInfo.TextAlign", TextAlign.Center);
 
 			// Only alignments 0 to 2 are accepted, and anything else falls back to 0.
-			if ((Settings.View.FullScreenInfo.TextAlign < 0) || (Settings.View.FullScreenInfo.TextAlign > 2)) Settings.View.FullScreenInfo.TextAlign = 0;
+			if ((Settings.View.FullScreenInfo.TextAlign < TextAlign.Center) || (Settings.View.FullScreenInfo.TextAlign > TextAlign.Right)) Settings.View.FullScreenInfo.TextAlign = TextAlign.Center;
 
 			Settings.View.FullScreenInfo.TextFont = xmlSettings.GetValueFont("View.FullScreenInfo.TextFont",
 				new Font("Tahoma", 11.25F, FontStyle.Regular, GraphicsUnit.Point));
