@@ -214,50 +214,50 @@ namespace PicView
 
             sText = "";
             // Each set flag appends ", name"; the leading separator is trimmed afterwards.
-            Int32 iAttribs = (Int32) File.GetAttributes(this.pubFileName);
+            FileAttributes faAttribs = File.GetAttributes(this.pubFileName);
 
-            if ((iAttribs & (Int32) FileAttributes.Archive) == (Int32) FileAttributes.Archive)
+            if ((faAttribs & FileAttributes.Archive) == FileAttributes.Archive)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrArchive", "Geändert");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.ReadOnly) == (Int32) FileAttributes.ReadOnly)
+            if ((faAttribs & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrReadOnly", "Schreibgeschützt");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.Hidden) == (Int32) FileAttributes.Hidden)
+            if ((faAttribs & FileAttributes.Hidden) == FileAttributes.Hidden)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrHidden", "Versteckt");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.Offline) == (Int32) FileAttributes.Offline)
+            if ((faAttribs & FileAttributes.Offline) == FileAttributes.Offline)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrOffline", "Offline");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.System) == (Int32) FileAttributes.System)
+            if ((faAttribs & FileAttributes.System) == FileAttributes.System)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrSystem", "System");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.Temporary) == (Int32) FileAttributes.Temporary)
+            if ((faAttribs & FileAttributes.Temporary) == FileAttributes.Temporary)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrTemp", "Temporär");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.Compressed) == (Int32) FileAttributes.Compressed)
+            if ((faAttribs & FileAttributes.Compressed) == FileAttributes.Compressed)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrCompr", "Komprimiert");
             }
 
-            if ((iAttribs & (Int32) FileAttributes.Encrypted) == (Int32) FileAttributes.Encrypted)
+            if ((faAttribs & FileAttributes.Encrypted) == FileAttributes.Encrypted)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrEnc", "Verschlüsselt");
             }
 
             // Inverted test: "indexed" is shown when the NotContentIndexed flag is absent.
-            if ((iAttribs & (Int32) FileAttributes.NotContentIndexed) != (Int32) FileAttributes.NotContentIndexed)
+            if ((faAttribs & FileAttributes.NotContentIndexed) != FileAttributes.NotContentIndexed)
             {
                 sText += ", " + Lang.GetStr("FileProp.AttrIndex", "Indiziert");
             }
