@@ -693,12 +693,16 @@ namespace PicView
 					if ( File.Exists( sOldPath + sNewName + sOldFileExt ) )
 					{
 						if ( MessageBox.Show( Lang.GetStr( "Main.MsgRenameExistsText", "Eine Datei mit dem Namen \"{0}\" existiert bereits.\\w\\wBitte geben Sie einen anderen Namen für die Datei an.", sNewName + sOldFileExt ), Lang.GetStr( "Main.DlgRenameTitle", "Datei umbenennen" ), MessageBoxButtons.OKCancel, MessageBoxIcon.Question ) == DialogResult.Cancel )
+						{
+							oDialog.Dispose();
 							return;
+						}
 						bTryAgain = true;
 					}
 				}
 			}
 			while ( bTryAgain );
+			oDialog.Dispose();
 			if ( sNewName == "" )
 				return;
 
@@ -719,8 +723,6 @@ namespace PicView
 				MessageBox.Show( Lang.GetStr( "Main.MsgRenameErrorText", "Die Datei \"{0}\" konnte nicht umbenannt werden.", sOldFileName ) + "\r\n\r\n" + exc.Message, Lang.GetStr( "Main.DlgRenameTitle", "Datei umbenennen" ), MessageBoxButtons.OK, MessageBoxIcon.Hand );
 				RefreshFileList( null );
 			}
-
-			oDialog.Dispose();
 		}
 
 		private void mnuEditCopyTo_Click( object sender, EventArgs e )

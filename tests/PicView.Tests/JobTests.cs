@@ -366,6 +366,9 @@ namespace PicView.Tests
 				Assert.Equal("MessageBoxForm", sRefused);
 				Assert.True(File.Exists(Pic("renamed.jpg")));
 				Assert.Equal("renamed.jpg", Ui.Selected(f));
+				Form oCancelled = null;
+				Ui.WithDialogs(() => Ui.Click(f, "mnuEditRename"), d => { oCancelled = d; Ui.Press(d, "Abbrechen"); });
+				Assert.True(oCancelled.IsDisposed);
 
 				Settings.General.RecentFileOpFolder = sTarget;
 				Ui.WithDialogs(() => Ui.Click(f, "tbEditCopyTo"), d => Ui.Press(d, "OK"));
